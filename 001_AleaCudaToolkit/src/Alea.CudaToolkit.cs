@@ -9,28 +9,6 @@ namespace Alea.CudaToolkit
         /// </summary>
         private unsafe delegate cublasStatus_t cublasDger_v2Delegate(cublasContext* handle, int m, int n, double* alpha, double* x, int incx, double* y, int incy, double* A, int lda);
         /// <summary>
-        /// The double*[] parameters are marshalled as arrays of device pointers, one per matrix in
-        /// the batch, so the array length should be at least batchSize; P and info are raw pointers
-        /// whose buffers the caller sizes for the whole batch.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasDgetrfBatchedDelegate(cublasContext* handle, int n, double*[] A, int lda, int* P, int* info, int batchSize);
-        /// <summary>
-        /// A receives the factors from the matching getrf call and C receives the inverses, so both
-        /// pointer arrays must hold batchSize entries and C must not alias A.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasDgetriBatchedDelegate(cublasContext* handle, int n, double*[] A, int lda, int* P, double*[] C, int ldc, int* info, int batchSize);
-        /// <summary>
-        /// The pivot pointer devIpiv must hold the pivots produced by the batched factorization for
-        /// the same A, and info here points to a single status value rather than one per batch
-        /// entry.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasDgetrsBatchedDelegate(cublasContext* handle, cublasOperation_t trans, int n, int nrhs, double*[] Aarray, int lda, int* devIpiv, double*[] Barray, int ldb, int* info, int batchSize);
-        /// <summary>
-        /// lda_inv is the leading dimension of the output matrices and is passed separately from
-        /// lda, so input and output buffers may use different pitches.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasDmatinvBatchedDelegate(cublasContext* handle, int n, double*[] A, int lda, double*[] Ainv, int lda_inv, int* info, int batchSize);
-        /// <summary>
         /// result is written through a pointer, so whether it must point to host or device memory
         /// follows the pointer mode set on the handle when the call is made.
         /// </summary>
@@ -83,17 +61,9 @@ namespace Alea.CudaToolkit
         /// known to allow it.
         /// </summary>
         private unsafe delegate cublasStatus_t cublasDswap_v2Delegate(cublasContext* handle, int n, double* x, int incx, double* y, int incy);
-        private unsafe delegate cublasStatus_t cublasDsymm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, int m, int n, double* alpha, double* A, int lda, double* B, int ldb, double* beta, double* C, int ldc);
         private unsafe delegate cublasStatus_t cublasDsymv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double* alpha, double* A, int lda, double* x, int incx, double* beta, double* y, int incy);
         private unsafe delegate cublasStatus_t cublasDsyr2_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double* alpha, double* x, int incx, double* y, int incy, double* A, int lda);
-        private unsafe delegate cublasStatus_t cublasDsyr2k_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, double* alpha, double* A, int lda, double* B, int ldb, double* beta, double* C, int ldc);
         private unsafe delegate cublasStatus_t cublasDsyr_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double* alpha, double* x, int incx, double* A, int lda);
-        private unsafe delegate cublasStatus_t cublasDsyrk_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, double* alpha, double* A, int lda, double* beta, double* C, int ldc);
-        /// <summary>
-        /// The syrkx form takes a second input B, which lets callers form products whose result is
-        /// known to be symmetric from two different operands.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasDsyrkxDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, double* alpha, double* A, int lda, double* B, int ldb, double* beta, double* C, int ldc);
         /// <summary>
         /// For the band triangular routines k is the number of off-diagonals, and x is overwritten
         /// with the result.
@@ -102,40 +72,14 @@ namespace Alea.CudaToolkit
         private unsafe delegate cublasStatus_t cublasDtbsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, int k, double* A, int lda, double* x, int incx);
         private unsafe delegate cublasStatus_t cublasDtpmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, double* AP, double* x, int incx);
         private unsafe delegate cublasStatus_t cublasDtpsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, double* AP, double* x, int incx);
-        /// <summary>
-        /// tpttr and trttp convert between packed and full triangular storage; only the triangle
-        /// selected by uplo is read or written.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasDtpttrDelegate(cublasContext* handle, cublasFillMode_t uplo, int n, double* AP, double* A, int lda);
-        /// <summary>
-        /// This trmm signature carries a separate output C with its own ldc, so the result is not
-        /// written in place over B.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasDtrmm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, double* alpha, double* A, int lda, double* B, int ldb, double* C, int ldc);
         private unsafe delegate cublasStatus_t cublasDtrmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, double* A, int lda, double* x, int incx);
-        /// <summary>
-        /// B is overwritten with the solutions for every batch entry; alpha is a single scalar
-        /// shared by the whole batch.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasDtrsmBatchedDelegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, double* alpha, double*[] A, int lda, double*[] B, int ldb, int batchCount);
-        /// <summary>
-        /// Unlike trmm above, trsm writes the solution back into B, so there is no separate output
-        /// matrix.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasDtrsm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, double* alpha, double* A, int lda, double* B, int ldb);
         private unsafe delegate cublasStatus_t cublasDtrsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, double* A, int lda, double* x, int incx);
-        private unsafe delegate cublasStatus_t cublasDtrttpDelegate(cublasContext* handle, cublasFillMode_t uplo, int n, double* A, int lda, double* AP);
 
         /// <summary>
         /// The Dz routines take complex double input as double2 but return a real double result.
         /// </summary>
         private unsafe delegate cublasStatus_t cublasDzasum_v2Delegate(cublasContext* handle, int n, double2* x, int incx, double* result);
         private unsafe delegate cublasStatus_t cublasDznrm2_v2Delegate(cublasContext* handle, int n, double2* x, int incx, double* result);
-        /// <summary>
-        /// alpha and beta are untyped nint pointers whose element type must agree with computeType,
-        /// not with Atype; algo picks a native algorithm choice.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasGemmExDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, nint alpha, nint A, cudaDataType_t Atype, int lda, nint B, cudaDataType_t Btype, int ldb, nint beta, nint C, cudaDataType_t Ctype, int ldc, cudaDataType_t computeType, cublasGemmAlgo_t algo);
         /// <summary>
         /// mode is an out pointer; the native call writes the current setting into caller-provided
         /// memory.
@@ -175,17 +119,6 @@ namespace Alea.CudaToolkit
         /// </summary>
         private unsafe delegate cublasStatus_t cublasGetVersion_v2Delegate(cublasContext* handle, int* version);
         /// <summary>
-        /// __half arguments are half-precision values; alpha and beta are passed by pointer and so
-        /// follow the handle's pointer mode.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasHgemmDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, __half* alpha, __half* A, int lda, __half* B, int ldb, __half* beta, __half* C, int ldc);
-        /// <summary>
-        /// Strided batched calls locate matrix i at base + i * stride, with strides in elements and
-        /// typed as long so large batches do not overflow; with strideA = 1024, the third matrix
-        /// starts 2048 elements in.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasHgemmStridedBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, __half* alpha, __half* A, int lda, long strideA, __half* B, int ldb, long strideB, __half* beta, __half* C, int ldc, long strideC, int batchCount);
-        /// <summary>
         /// The amax and amin routines return a 1-based index in result, following the BLAS
         /// convention, so callers indexing managed arrays must subtract one.
         /// </summary>
@@ -213,11 +146,6 @@ namespace Alea.CudaToolkit
         private unsafe delegate cublasStatus_t cublasScasum_v2Delegate(cublasContext* handle, int n, float2* x, int incx, float* result);
         private unsafe delegate cublasStatus_t cublasScnrm2_v2Delegate(cublasContext* handle, int n, float2* x, int incx, float* result);
         private unsafe delegate cublasStatus_t cublasScopy_v2Delegate(cublasContext* handle, int n, float* x, int incx, float* y, int incy);
-        /// <summary>
-        /// dgmm multiplies A by the diagonal matrix formed from x; mode chooses whether the
-        /// diagonal is applied from the left or the right.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasSdgmmDelegate(cublasContext* handle, cublasSideMode_t mode, int m, int n, float* A, int lda, float* x, int incx, float* C, int ldc);
         private unsafe delegate cublasStatus_t cublasSdot_v2Delegate(cublasContext* handle, int n, float* x, int incx, float* y, int incy, float* result);
 
         /// <summary>
@@ -250,35 +178,9 @@ namespace Alea.CudaToolkit
         /// least kl + ku + 1.
         /// </summary>
         private unsafe delegate cublasStatus_t cublasSgbmv_v2Delegate(cublasContext* handle, cublasOperation_t trans, int m, int n, int kl, int ku, float* alpha, float* A, int lda, float* x, int incx, float* beta, float* y, int incy);
-        /// <summary>
-        /// geam computes C = alpha*op(A) + beta*op(B); it also serves as an out-of-place transpose
-        /// when beta is zero.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasSgeamDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, float* alpha, float* A, int lda, float* beta, float* B, int ldb, float* C, int ldc);
-        /// <summary>
-        /// This has two status outputs: info is a single host-side value for argument errors, while
-        /// devInfoArray holds one entry per batch item.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasSgelsBatchedDelegate(cublasContext* handle, cublasOperation_t trans, int m, int n, int nrhs, float*[] Aarray, int lda, float*[] Carray, int ldc, int* info, int* devInfoArray, int batchSize);
-        private unsafe delegate cublasStatus_t cublasSgemmBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float* alpha, float*[] Aarray, int lda, float*[] Barray, int ldb, float* beta, float*[] Carray, int ldc, int batchCount);
-        /// <summary>
-        /// alpha and beta stay typed as float while the matrices are untyped, so a float scalar is
-        /// used even for lower-precision inputs.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasSgemmExDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float* alpha, nint A, cudaDataType_t Atype, int lda, nint B, cudaDataType_t Btype, int ldb, float* beta, nint C, cudaDataType_t Ctype, int ldc);
-        private unsafe delegate cublasStatus_t cublasSgemmStridedBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float* alpha, float* A, int lda, long strideA, float* B, int ldb, long strideB, float* beta, float* C, int ldc, long strideC, int batchCount);
         private unsafe delegate cublasStatus_t cublasSgemm_v2Delegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float* alpha, float* A, int lda, float* B, int ldb, float* beta, float* C, int ldc);
         private unsafe delegate cublasStatus_t cublasSgemv_v2Delegate(cublasContext* handle, cublasOperation_t trans, int m, int n, float* alpha, float* A, int lda, float* x, int incx, float* beta, float* y, int incy);
-        /// <summary>
-        /// TauArray receives the Householder scalars, one pointer per batch entry, and each must
-        /// point to at least min(m, n) elements.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasSgeqrfBatchedDelegate(cublasContext* handle, int m, int n, float*[] Aarray, int lda, float*[] TauArray, int* info, int batchSize);
         private unsafe delegate cublasStatus_t cublasSger_v2Delegate(cublasContext* handle, int m, int n, float* alpha, float* x, int incx, float* y, int incy, float* A, int lda);
-        private unsafe delegate cublasStatus_t cublasSgetrfBatchedDelegate(cublasContext* handle, int n, float*[] A, int lda, int* P, int* info, int batchSize);
-        private unsafe delegate cublasStatus_t cublasSgetriBatchedDelegate(cublasContext* handle, int n, float*[] A, int lda, int* P, float*[] C, int ldc, int* info, int batchSize);
-        private unsafe delegate cublasStatus_t cublasSgetrsBatchedDelegate(cublasContext* handle, cublasOperation_t trans, int n, int nrhs, float*[] Aarray, int lda, int* devIpiv, float*[] Barray, int ldb, int* info, int batchSize);
-        private unsafe delegate cublasStatus_t cublasSmatinvBatchedDelegate(cublasContext* handle, int n, float*[] A, int lda, float*[] Ainv, int lda_inv, int* info, int batchSize);
         private unsafe delegate cublasStatus_t cublasSnrm2_v2Delegate(cublasContext* handle, int n, float* x, int incx, float* result);
         private unsafe delegate cublasStatus_t cublasSrot_v2Delegate(cublasContext* handle, int n, float* x, int incx, float* y, int incy, float* c, float* s);
         private unsafe delegate cublasStatus_t cublasSrotg_v2Delegate(cublasContext* handle, float* a, float* b, float* c, float* s);
@@ -290,100 +192,34 @@ namespace Alea.CudaToolkit
         private unsafe delegate cublasStatus_t cublasSspr2_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float* alpha, float* x, int incx, float* y, int incy, float* AP);
         private unsafe delegate cublasStatus_t cublasSspr_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float* alpha, float* x, int incx, float* AP);
         private unsafe delegate cublasStatus_t cublasSswap_v2Delegate(cublasContext* handle, int n, float* x, int incx, float* y, int incy);
-        private unsafe delegate cublasStatus_t cublasSsymm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, int m, int n, float* alpha, float* A, int lda, float* B, int ldb, float* beta, float* C, int ldc);
         private unsafe delegate cublasStatus_t cublasSsymv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float* alpha, float* A, int lda, float* x, int incx, float* beta, float* y, int incy);
         private unsafe delegate cublasStatus_t cublasSsyr2_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float* alpha, float* x, int incx, float* y, int incy, float* A, int lda);
-        private unsafe delegate cublasStatus_t cublasSsyr2k_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float* alpha, float* A, int lda, float* B, int ldb, float* beta, float* C, int ldc);
         private unsafe delegate cublasStatus_t cublasSsyr_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float* alpha, float* x, int incx, float* A, int lda);
-        private unsafe delegate cublasStatus_t cublasSsyrk_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float* alpha, float* A, int lda, float* beta, float* C, int ldc);
-        private unsafe delegate cublasStatus_t cublasSsyrkxDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float* alpha, float* A, int lda, float* B, int ldb, float* beta, float* C, int ldc);
         private unsafe delegate cublasStatus_t cublasStbmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, int k, float* A, int lda, float* x, int incx);
         private unsafe delegate cublasStatus_t cublasStbsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, int k, float* A, int lda, float* x, int incx);
         private unsafe delegate cublasStatus_t cublasStpmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, float* AP, float* x, int incx);
         private unsafe delegate cublasStatus_t cublasStpsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, float* AP, float* x, int incx);
-        private unsafe delegate cublasStatus_t cublasStpttrDelegate(cublasContext* handle, cublasFillMode_t uplo, int n, float* AP, float* A, int lda);
-        private unsafe delegate cublasStatus_t cublasStrmm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, float* alpha, float* A, int lda, float* B, int ldb, float* C, int ldc);
         private unsafe delegate cublasStatus_t cublasStrmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, float* A, int lda, float* x, int incx);
-        private unsafe delegate cublasStatus_t cublasStrsmBatchedDelegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, float* alpha, float*[] A, int lda, float*[] B, int ldb, int batchCount);
-        private unsafe delegate cublasStatus_t cublasStrsm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, float* alpha, float* A, int lda, float* B, int ldb);
         private unsafe delegate cublasStatus_t cublasStrsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, float* A, int lda, float* x, int incx);
-        private unsafe delegate cublasStatus_t cublasStrttpDelegate(cublasContext* handle, cublasFillMode_t uplo, int n, float* A, int lda, float* AP);
 
-        /// <summary>
-        /// The bias, multiplier and shift arguments define the integer requantization of C; they
-        /// are plain ints passed by value, not pointers.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasUint8gemmBiasDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, cublasOperation_t transc, int m, int n, int k, byte* A, int A_bias, int lda, byte* B, int B_bias, int ldb, byte* C, int C_bias, int ldc, int C_mult, int C_shift);
         /// <summary>
         /// Called to report an invalid parameter: srName names the routine and info gives the
         /// offending argument's position; the string is marshalled using the default settings for
         /// delegates.
         /// </summary>
         private delegate void cublasXerblaDelegate(string srName, int info);
-        /// <summary>
-        /// The Xt routines take ulong sizes and a cublasXtContext handle rather than a
-        /// cublasContext, so Xt and plain handles are not interchangeable.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtCgemmDelegate(cublasXtContext* handle, cublasOperation_t transa, cublasOperation_t transb, ulong m, ulong n, ulong k, float2* alpha, float2* A, ulong lda, float2* B, ulong ldb, float2* beta, float2* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtChemmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, ulong m, ulong n, float2* alpha, float2* A, ulong lda, float2* B, ulong ldb, float2* beta, float2* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtCher2kDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, float2* alpha, float2* A, ulong lda, float2* B, ulong ldb, float* beta, float2* C, ulong ldc);
-        private unsafe delegate cublasStatus_t cublasXtCherkDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, float* alpha, float2* A, ulong lda, float* beta, float2* C, ulong ldc);
-        private unsafe delegate cublasStatus_t cublasXtCherkxDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, float2* alpha, float2* A, ulong lda, float2* B, ulong ldb, float* beta, float2* C, ulong ldc);
-        /// <summary>
-        /// The native call writes the new handle through the double pointer; the handle must later
-        /// be released with the Xt destroy call.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtCreateDelegate(cublasXtContext** handle);
         private unsafe delegate cublasStatus_t cublasXtCspmmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, ulong m, ulong n, float2* alpha, float2* AP, float2* B, ulong ldb, float2* beta, float2* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtCsymmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, ulong m, ulong n, float2* alpha, float2* A, ulong lda, float2* B, ulong ldb, float2* beta, float2* C, ulong ldc);
-        private unsafe delegate cublasStatus_t cublasXtCsyr2kDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, float2* alpha, float2* A, ulong lda, float2* B, ulong ldb, float2* beta, float2* C, ulong ldc);
-        private unsafe delegate cublasStatus_t cublasXtCsyrkDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, float2* alpha, float2* A, ulong lda, float2* beta, float2* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtCsyrkxDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, float2* alpha, float2* A, ulong lda, float2* B, ulong ldb, float2* beta, float2* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtCtrmmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, ulong m, ulong n, float2* alpha, float2* A, ulong lda, float2* B, ulong ldb, float2* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtCtrsmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, ulong m, ulong n, float2* alpha, float2* A, ulong lda, float2* B, ulong ldb);
-        private unsafe delegate cublasStatus_t cublasXtDestroyDelegate(cublasXtContext* handle);
-        /// <summary>
-        /// deviceId must hold at least nbDevices entries; the array is marshalled as a plain int
-        /// array.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtDeviceSelectDelegate(cublasXtContext* handle, int nbDevices, int[] deviceId);
-        private unsafe delegate cublasStatus_t cublasXtDgemmDelegate(cublasXtContext* handle, cublasOperation_t transa, cublasOperation_t transb, ulong m, ulong n, ulong k, double* alpha, double* A, ulong lda, double* B, ulong ldb, double* beta, double* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtDspmmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, ulong m, ulong n, double* alpha, double* AP, double* B, ulong ldb, double* beta, double* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtDsymmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, ulong m, ulong n, double* alpha, double* A, ulong lda, double* B, ulong ldb, double* beta, double* C, ulong ldc);
-        private unsafe delegate cublasStatus_t cublasXtDsyr2kDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, double* alpha, double* A, ulong lda, double* B, ulong ldb, double* beta, double* C, ulong ldc);
-        private unsafe delegate cublasStatus_t cublasXtDsyrkDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, double* alpha, double* A, ulong lda, double* beta, double* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtDsyrkxDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, double* alpha, double* A, ulong lda, double* B, ulong ldb, double* beta, double* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtDtrmmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, ulong m, ulong n, double* alpha, double* A, ulong lda, double* B, ulong ldb, double* C, ulong ldc);
         private unsafe delegate cublasStatus_t cublasXtDtrsmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, ulong m, ulong n, double* alpha, double* A, ulong lda, double* B, ulong ldb);
-        private unsafe delegate cublasStatus_t cublasXtGetBlockDimDelegate(cublasXtContext* handle, int* blockDim);
-        /// <summary>
-        /// This does not need a handle; it counts boards among the listed devices and writes the
-        /// count through nbBoards.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtGetNumBoardsDelegate(int nbDevices, int[] deviceId, int* nbBoards);
-        private unsafe delegate cublasStatus_t cublasXtGetPinningMemModeDelegate(cublasXtContext* handle, cublasXtPinnedMemMode_t* mode);
-        private unsafe delegate cublasStatus_t cublasXtMaxBoardsDelegate(int* nbGpuBoards);
-        private unsafe delegate cublasStatus_t cublasXtSetBlockDimDelegate(cublasXtContext* handle, int blockDim);
-        /// <summary>
-        /// ratio is the share of the work routed to the CPU routine for the given operation and
-        /// precision.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtSetCpuRatioDelegate(cublasXtContext* handle, cublasXtBlasOp_t blasOp, cublasXtOpType_t type, float ratio);
-        /// <summary>
-        /// blasFunctor is an untyped native function pointer; if it comes from a managed delegate,
-        /// that delegate must be kept alive for as long as the Xt handle may call it.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtSetCpuRoutineDelegate(cublasXtContext* handle, cublasXtBlasOp_t blasOp, cublasXtOpType_t type, nint blasFunctor);
-        /// <summary>
-        /// Pinning mode controls whether Xt pins host buffers itself; it applies to later calls on
-        /// this handle.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtSetPinningMemModeDelegate(cublasXtContext* handle, cublasXtPinnedMemMode_t mode);
 
-        /// <summary>
-        /// The Xt gemm entry points accept host or device pointers for A, B and C and tile the work
-        /// across the selected devices using the configured block size.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtSgemmDelegate(cublasXtContext* handle, cublasOperation_t transa, cublasOperation_t transb, ulong m, ulong n, ulong k, float* alpha, float* A, ulong lda, float* B, ulong ldb, float* beta, float* C, ulong ldc);
     }
 }

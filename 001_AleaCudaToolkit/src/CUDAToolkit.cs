@@ -13,21 +13,11 @@ namespace Alea.CudaToolkit
 
         private unsafe delegate cublasStatus_t cublasXtSsymmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, ulong m, ulong n, float* alpha, float* A, ulong lda, float* B, ulong ldb, float* beta, float* C, ulong ldc);
 
-        private unsafe delegate cublasStatus_t cublasXtSsyr2kDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, float* alpha, float* A, ulong lda, float* B, ulong ldb, float* beta, float* C, ulong ldc);
-
-        private unsafe delegate cublasStatus_t cublasXtSsyrkDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, float* alpha, float* A, ulong lda, float* beta, float* C, ulong ldc);
-
         private unsafe delegate cublasStatus_t cublasXtSsyrkxDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, float* alpha, float* A, ulong lda, float* B, ulong ldb, float* beta, float* C, ulong ldc);
 
         private unsafe delegate cublasStatus_t cublasXtStrmmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, ulong m, ulong n, float* alpha, float* A, ulong lda, float* B, ulong ldb, float* C, ulong ldc);
 
         private unsafe delegate cublasStatus_t cublasXtStrsmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, ulong m, ulong n, float* alpha, float* A, ulong lda, float* B, ulong ldb);
-
-        /// <summary>
-        /// The Xt (multi-GPU) variants take a cublasXtContext and ulong sizes and leading
-        /// dimensions, unlike the single-context routines below, which use int.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtZgemmDelegate(cublasXtContext* handle, cublasOperation_t transa, cublasOperation_t transb, ulong m, ulong n, ulong k, double2* alpha, double2* A, ulong lda, double2* B, ulong ldb, double2* beta, double2* C, ulong ldc);
 
         private unsafe delegate cublasStatus_t cublasXtZhemmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, ulong m, ulong n, double2* alpha, double2* A, ulong lda, double2* B, ulong ldb, double2* beta, double2* C, ulong ldc);
 
@@ -38,26 +28,11 @@ namespace Alea.CudaToolkit
         private unsafe delegate cublasStatus_t cublasXtZher2kDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, double2* alpha, double2* A, ulong lda, double2* B, ulong ldb, double* beta, double2* C, ulong ldc);
 
         /// <summary>
-        /// Both alpha and beta are real here; passing a double2 pointer would make the native side
-        /// read only its real half and misalign any following data.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtZherkDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, double* alpha, double2* A, ulong lda, double* beta, double2* C, ulong ldc);
-
-        /// <summary>
-        /// alpha is complex but beta stays real, matching the Hermitian rank-2k form.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasXtZherkxDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, double2* alpha, double2* A, ulong lda, double2* B, ulong ldb, double* beta, double2* C, ulong ldc);
-
-        /// <summary>
         /// AP is a packed triangle with no leading dimension, so only B and C carry one.
         /// </summary>
         private unsafe delegate cublasStatus_t cublasXtZspmmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, ulong m, ulong n, double2* alpha, double2* AP, double2* B, ulong ldb, double2* beta, double2* C, ulong ldc);
 
         private unsafe delegate cublasStatus_t cublasXtZsymmDelegate(cublasXtContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, ulong m, ulong n, double2* alpha, double2* A, ulong lda, double2* B, ulong ldb, double2* beta, double2* C, ulong ldc);
-
-        private unsafe delegate cublasStatus_t cublasXtZsyr2kDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, double2* alpha, double2* A, ulong lda, double2* B, ulong ldb, double2* beta, double2* C, ulong ldc);
-
-        private unsafe delegate cublasStatus_t cublasXtZsyrkDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, double2* alpha, double2* A, ulong lda, double2* beta, double2* C, ulong ldc);
 
         private unsafe delegate cublasStatus_t cublasXtZsyrkxDelegate(cublasXtContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, ulong n, ulong k, double2* alpha, double2* A, ulong lda, double2* B, ulong ldb, double2* beta, double2* C, ulong ldc);
 
@@ -75,8 +50,6 @@ namespace Alea.CudaToolkit
 
         private unsafe delegate cublasStatus_t cublasZcopy_v2Delegate(cublasContext* handle, int n, double2* x, int incx, double2* y, int incy);
 
-        private unsafe delegate cublasStatus_t cublasZdgmmDelegate(cublasContext* handle, cublasSideMode_t mode, int m, int n, double2* A, int lda, double2* x, int incx, double2* C, int ldc);
-
         private unsafe delegate cublasStatus_t cublasZdotc_v2Delegate(cublasContext* handle, int n, double2* x, int incx, double2* y, int incy, double2* result);
 
         private unsafe delegate cublasStatus_t cublasZdotu_v2Delegate(cublasContext* handle, int n, double2* x, int incx, double2* y, int incy, double2* result);
@@ -93,92 +66,31 @@ namespace Alea.CudaToolkit
 
         private unsafe delegate cublasStatus_t cublasZgbmv_v2Delegate(cublasContext* handle, cublasOperation_t trans, int m, int n, int kl, int ku, double2* alpha, double2* A, int lda, double2* x, int incx, double2* beta, double2* y, int incy);
 
-        private unsafe delegate cublasStatus_t cublasZgeamDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, double2* alpha, double2* A, int lda, double2* beta, double2* B, int ldb, double2* C, int ldc);
-
-        /// <summary>
-        /// Batched routines take managed arrays of device pointers; each element must point to one
-        /// matrix of the batch, and the array length must be at least the batch size.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZgelsBatchedDelegate(cublasContext* handle, cublasOperation_t trans, int m, int n, int nrhs, double2*[] Aarray, int lda, double2*[] Carray, int ldc, int* info, int* devInfoArray, int batchSize);
-
-        private unsafe delegate cublasStatus_t cublasZgemm3mDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, double2* alpha, double2* A, int lda, double2* B, int ldb, double2* beta, double2* C, int ldc);
-
-        private unsafe delegate cublasStatus_t cublasZgemmBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, double2* alpha, double2*[] Aarray, int lda, double2*[] Barray, int ldb, double2* beta, double2*[] Carray, int ldc, int batchCount);
-
-        /// <summary>
-        /// Strided batching uses a single base pointer per operand and long element strides, so
-        /// matrix i of A starts at A + i*strideA. For example, with strideA = 1024, the third
-        /// matrix starts 2048 elements in.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZgemmStridedBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, double2* alpha, double2* A, int lda, long strideA, double2* B, int ldb, long strideB, double2* beta, double2* C, int ldc, long strideC, int batchCount);
-
-        private unsafe delegate cublasStatus_t cublasZgemm_v2Delegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, double2* alpha, double2* A, int lda, double2* B, int ldb, double2* beta, double2* C, int ldc);
-
         private unsafe delegate cublasStatus_t cublasZgemv_v2Delegate(cublasContext* handle, cublasOperation_t trans, int m, int n, double2* alpha, double2* A, int lda, double2* x, int incx, double2* beta, double2* y, int incy);
-
-        /// <summary>
-        /// TauArray needs one output vector per matrix, holding the Householder scalars of its QR
-        /// factorization.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZgeqrfBatchedDelegate(cublasContext* handle, int m, int n, double2*[] Aarray, int lda, double2*[] TauArray, int* info, int batchSize);
 
         private unsafe delegate cublasStatus_t cublasZgerc_v2Delegate(cublasContext* handle, int m, int n, double2* alpha, double2* x, int incx, double2* y, int incy, double2* A, int lda);
 
         private unsafe delegate cublasStatus_t cublasZgeru_v2Delegate(cublasContext* handle, int m, int n, double2* alpha, double2* x, int incx, double2* y, int incy, double2* A, int lda);
 
-        /// <summary>
-        /// P receives n pivot indices for each matrix, laid out back to back, so it must hold
-        /// n*batchSize ints. info holds one status per matrix.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZgetrfBatchedDelegate(cublasContext* handle, int n, double2*[] A, int lda, int* P, int* info, int batchSize);
 
-
-        /// <summary>
-        /// The inverse is written to C, so the arrays A and C must point to different storage.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZgetriBatchedDelegate(cublasContext* handle, int n, double2*[] A, int lda, int* P, double2*[] C, int ldc, int* info, int batchSize);
-
-
-        /// <summary>
-        /// devIpiv must be the pivot output from the matching getrf call for the same matrices;
-        /// info here is a single host value.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZgetrsBatchedDelegate(cublasContext* handle, cublasOperation_t trans, int n, int nrhs, double2*[] Aarray, int lda, int* devIpiv, double2*[] Barray, int ldb, int* info, int batchSize);
 
 
         private unsafe delegate cublasStatus_t cublasZhbmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, int k, double2* alpha, double2* A, int lda, double2* x, int incx, double2* beta, double2* y, int incy);
-
-        private unsafe delegate cublasStatus_t cublasZhemm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, int m, int n, double2* alpha, double2* A, int lda, double2* B, int ldb, double2* beta, double2* C, int ldc);
 
         private unsafe delegate cublasStatus_t cublasZhemv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double2* alpha, double2* A, int lda, double2* x, int incx, double2* beta, double2* y, int incy);
 
         private unsafe delegate cublasStatus_t cublasZher2_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double2* alpha, double2* x, int incx, double2* y, int incy, double2* A, int lda);
 
         /// <summary>
-        /// The beta type differs from zsyr2k below: this Hermitian form uses a real beta, while the
-        /// symmetric form uses a complex one.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZher2k_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, double2* alpha, double2* A, int lda, double2* B, int ldb, double* beta, double2* C, int ldc);
-
-        /// <summary>
         /// A real alpha is required for the Hermitian rank-1 update.
         /// </summary>
         private unsafe delegate cublasStatus_t cublasZher_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double* alpha, double2* x, int incx, double2* A, int lda);
-
-        private unsafe delegate cublasStatus_t cublasZherk_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, double* alpha, double2* A, int lda, double* beta, double2* C, int ldc);
-
-        private unsafe delegate cublasStatus_t cublasZherkxDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, double2* alpha, double2* A, int lda, double2* B, int ldb, double* beta, double2* C, int ldc);
 
         private unsafe delegate cublasStatus_t cublasZhpmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double2* alpha, double2* AP, double2* x, int incx, double2* beta, double2* y, int incy);
 
         private unsafe delegate cublasStatus_t cublasZhpr2_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double2* alpha, double2* x, int incx, double2* y, int incy, double2* AP);
 
         private unsafe delegate cublasStatus_t cublasZhpr_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double* alpha, double2* x, int incx, double2* AP);
-
-        /// <summary>
-        /// Ainv has its own leading dimension, lda_inv, which may differ from lda.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZmatinvBatchedDelegate(cublasContext* handle, int n, double2*[] A, int lda, double2*[] Ainv, int lda_inv, int* info, int batchSize);
 
 
         /// <summary>
@@ -195,19 +107,11 @@ namespace Alea.CudaToolkit
 
         private unsafe delegate cublasStatus_t cublasZswap_v2Delegate(cublasContext* handle, int n, double2* x, int incx, double2* y, int incy);
 
-        private unsafe delegate cublasStatus_t cublasZsymm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, int m, int n, double2* alpha, double2* A, int lda, double2* B, int ldb, double2* beta, double2* C, int ldc);
-
         private unsafe delegate cublasStatus_t cublasZsymv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double2* alpha, double2* A, int lda, double2* x, int incx, double2* beta, double2* y, int incy);
 
         private unsafe delegate cublasStatus_t cublasZsyr2_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double2* alpha, double2* x, int incx, double2* y, int incy, double2* A, int lda);
 
-        private unsafe delegate cublasStatus_t cublasZsyr2k_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, double2* alpha, double2* A, int lda, double2* B, int ldb, double2* beta, double2* C, int ldc);
-
         private unsafe delegate cublasStatus_t cublasZsyr_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, double2* alpha, double2* x, int incx, double2* A, int lda);
-
-        private unsafe delegate cublasStatus_t cublasZsyrk_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, double2* alpha, double2* A, int lda, double2* beta, double2* C, int ldc);
-
-        private unsafe delegate cublasStatus_t cublasZsyrkxDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, double2* alpha, double2* A, int lda, double2* B, int ldb, double2* beta, double2* C, int ldc);
 
         private unsafe delegate cublasStatus_t cublasZtbmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, int k, double2* A, int lda, double2* x, int incx);
 
@@ -217,27 +121,10 @@ namespace Alea.CudaToolkit
 
         private unsafe delegate cublasStatus_t cublasZtpsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, double2* AP, double2* x, int incx);
 
-        /// <summary>
-        /// Converts the packed triangle AP to full storage in A. Only the triangle chosen by uplo
-        /// is written.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZtpttrDelegate(cublasContext* handle, cublasFillMode_t uplo, int n, double2* AP, double2* A, int lda);
-
-        private unsafe delegate cublasStatus_t cublasZtrmm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, double2* alpha, double2* A, int lda, double2* B, int ldb, double2* C, int ldc);
-
         private unsafe delegate cublasStatus_t cublasZtrmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, double2* A, int lda, double2* x, int incx);
-
-        /// <summary>
-        /// alpha is a single value shared by every matrix in the batch, while A and B are
-        /// per-matrix pointer arrays.
-        /// </summary>
-        private unsafe delegate cublasStatus_t cublasZtrsmBatchedDelegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, double2* alpha, double2*[] A, int lda, double2*[] B, int ldb, int batchCount);
-
-        private unsafe delegate cublasStatus_t cublasZtrsm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, double2* alpha, double2* A, int lda, double2* B, int ldb);
 
         private unsafe delegate cublasStatus_t cublasZtrsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, double2* A, int lda, double2* x, int incx);
 
-        private unsafe delegate cublasStatus_t cublasZtrttpDelegate(cublasContext* handle, cublasFillMode_t uplo, int n, double2* A, int lda, double2* AP);
     }
     /// <summary>
     /// Field order and types follow the native layout and must not be reordered. The bit widths of

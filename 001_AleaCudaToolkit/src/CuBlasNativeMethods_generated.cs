@@ -186,61 +186,22 @@ namespace Alea.CudaToolkit
         unsafe delegate cublasStatus_t cublasAxpyExDelegate(cublasContext* handle, int n, IntPtr alpha, cudaDataType_t alphaType, IntPtr x, cudaDataType_t xType, int incx, IntPtr y, cudaDataType_t yType, int incy, cudaDataType_t executiontype);
         unsafe delegate cublasStatus_t cublasCaxpy_v2Delegate(cublasContext* handle, int n, float2* alpha, float2* x, int incx, float2* y, int incy);
         unsafe delegate cublasStatus_t cublasCcopy_v2Delegate(cublasContext* handle, int n, float2* x, int incx, float2* y, int incy);
-        unsafe delegate cublasStatus_t cublasCdgmmDelegate(cublasContext* handle, cublasSideMode_t mode, int m, int n, float2* A, int lda, float2* x, int incx, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasCdotc_v2Delegate(cublasContext* handle, int n, float2* x, int incx, float2* y, int incy, float2* result);
         unsafe delegate cublasStatus_t cublasCdotu_v2Delegate(cublasContext* handle, int n, float2* x, int incx, float2* y, int incy, float2* result);
         unsafe delegate cublasStatus_t cublasCgbmv_v2Delegate(cublasContext* handle, cublasOperation_t trans, int m, int n, int kl, int ku, float2* alpha, float2* A, int lda, float2* x, int incx, float2* beta, float2* y, int incy);
-        unsafe delegate cublasStatus_t cublasCgeamDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, float2* alpha, float2* A, int lda, float2* beta, float2* B, int ldb, float2* C, int ldc);
-        /// <summary>
-        /// The batched routines take a managed array of device pointers, one per matrix. The length
-        /// of that array must be at least the batch count. The info and devInfoArray arguments
-        /// receive per-call and per-matrix status, which needs to be checked separately from the
-        /// returned cublasStatus_t.
-        /// </summary>
-        unsafe delegate cublasStatus_t cublasCgelsBatchedDelegate(cublasContext* handle, cublasOperation_t trans, int m, int n, int nrhs, float2*[] Aarray, int lda, float2*[] Carray, int ldc, int* info, int* devInfoArray, int batchSize);
-        unsafe delegate cublasStatus_t cublasCgemm3mBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float2* alpha, float2*[] Aarray, int lda, float2*[] Barray, int ldb, float2* beta, float2*[] Carray, int ldc, int batchCount);
         unsafe delegate cublasStatus_t cublasCgemm3mDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float2* alpha, float2* A, int lda, float2* B, int ldb, float2* beta, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasCgemm3mExDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float2* alpha, IntPtr A, cudaDataType_t Atype, int lda, IntPtr B, cudaDataType_t Btype, int ldb, float2* beta, IntPtr C, cudaDataType_t Ctype, int ldc);
-        /// <summary>
-        /// The strided-batched form addresses every matrix from one base pointer, stepping by
-        /// strideA, strideB and strideC elements. These strides are long because a stride times the
-        /// batch count can exceed the int range. For example, a stride of 1,048,576 across 4096
-        /// matrices spans 2^32 elements.
-        /// </summary>
-        unsafe delegate cublasStatus_t cublasCgemm3mStridedBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float2* alpha, float2* A, int lda, long strideA, float2* B, int ldb, long strideB, float2* beta, float2* C, int ldc, long strideC, int batchCount);
-        unsafe delegate cublasStatus_t cublasCgemmBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float2* alpha, float2*[] Aarray, int lda, float2*[] Barray, int ldb, float2* beta, float2*[] Carray, int ldc, int batchCount);
-        unsafe delegate cublasStatus_t cublasCgemmExDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float2* alpha, IntPtr A, cudaDataType_t Atype, int lda, IntPtr B, cudaDataType_t Btype, int ldb, float2* beta, IntPtr C, cudaDataType_t Ctype, int ldc);
-        unsafe delegate cublasStatus_t cublasCgemmStridedBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float2* alpha, float2* A, int lda, long strideA, float2* B, int ldb, long strideB, float2* beta, float2* C, int ldc, long strideC, int batchCount);
         unsafe delegate cublasStatus_t cublasCgemm_v2Delegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, float2* alpha, float2* A, int lda, float2* B, int ldb, float2* beta, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasCgemv_v2Delegate(cublasContext* handle, cublasOperation_t trans, int m, int n, float2* alpha, float2* A, int lda, float2* x, int incx, float2* beta, float2* y, int incy);
-        unsafe delegate cublasStatus_t cublasCgeqrfBatchedDelegate(cublasContext* handle, int m, int n, float2*[] Aarray, int lda, float2*[] TauArray, int* info, int batchSize);
         unsafe delegate cublasStatus_t cublasCgerc_v2Delegate(cublasContext* handle, int m, int n, float2* alpha, float2* x, int incx, float2* y, int incy, float2* A, int lda);
         unsafe delegate cublasStatus_t cublasCgeru_v2Delegate(cublasContext* handle, int m, int n, float2* alpha, float2* x, int incx, float2* y, int incy, float2* A, int lda);
-        /// <summary>
-        /// P receives the pivot indices, n per matrix. The later getrs and getri calls read those
-        /// indices back, so P must be kept unchanged between factorization and solve.
-        /// </summary>
-        unsafe delegate cublasStatus_t cublasCgetrfBatchedDelegate(cublasContext* handle, int n, float2*[] A, int lda, int* P, int* info, int batchSize);
-        unsafe delegate cublasStatus_t cublasCgetriBatchedDelegate(cublasContext* handle, int n, float2*[] A, int lda, int* P, float2*[] C, int ldc, int* info, int batchSize);
-        unsafe delegate cublasStatus_t cublasCgetrsBatchedDelegate(cublasContext* handle, cublasOperation_t trans, int n, int nrhs, float2*[] Aarray, int lda, int* devIpiv, float2*[] Barray, int ldb, int* info, int batchSize);
         unsafe delegate cublasStatus_t cublasChbmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, int k, float2* alpha, float2* A, int lda, float2* x, int incx, float2* beta, float2* y, int incy);
-        unsafe delegate cublasStatus_t cublasChemm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, int m, int n, float2* alpha, float2* A, int lda, float2* B, int ldb, float2* beta, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasChemv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float2* alpha, float2* A, int lda, float2* x, int incx, float2* beta, float2* y, int incy);
         unsafe delegate cublasStatus_t cublasCher2_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float2* alpha, float2* x, int incx, float2* y, int incy, float2* A, int lda);
-        unsafe delegate cublasStatus_t cublasCher2k_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float2* alpha, float2* A, int lda, float2* B, int ldb, float* beta, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasCher_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float* alpha, float2* x, int incx, float2* A, int lda);
-        /// <summary>
-        /// The Hermitian herk variants take real alpha and beta (float*), in the same way as her2k.
-        /// The complex syrk variants below take complex scalars.
-        /// </summary>
-        unsafe delegate cublasStatus_t cublasCherk3mExDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float* alpha, IntPtr A, cudaDataType_t Atype, int lda, float* beta, IntPtr C, cudaDataType_t Ctype, int ldc);
-        unsafe delegate cublasStatus_t cublasCherkExDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float* alpha, IntPtr A, cudaDataType_t Atype, int lda, float* beta, IntPtr C, cudaDataType_t Ctype, int ldc);
-        unsafe delegate cublasStatus_t cublasCherk_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float* alpha, float2* A, int lda, float* beta, float2* C, int ldc);
-        unsafe delegate cublasStatus_t cublasCherkxDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float2* alpha, float2* A, int lda, float2* B, int ldb, float* beta, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasChpmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float2* alpha, float2* AP, float2* x, int incx, float2* beta, float2* y, int incy);
         unsafe delegate cublasStatus_t cublasChpr2_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float2* alpha, float2* x, int incx, float2* y, int incy, float2* AP);
         unsafe delegate cublasStatus_t cublasChpr_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float* alpha, float2* x, int incx, float2* AP);
-        unsafe delegate cublasStatus_t cublasCmatinvBatchedDelegate(cublasContext* handle, int n, float2*[] A, int lda, float2*[] Ainv, int lda_inv, int* info, int batchSize);
         /// <summary>
         /// cublasCreate_v2 writes the new handle through a double pointer. The caller owns that
         /// handle and must release it with cublasDestroy_v2 after its last use.
@@ -256,38 +217,18 @@ namespace Alea.CudaToolkit
         unsafe delegate cublasStatus_t cublasCsrot_v2Delegate(cublasContext* handle, int n, float2* x, int incx, float2* y, int incy, float* c, float* s);
         unsafe delegate cublasStatus_t cublasCsscal_v2Delegate(cublasContext* handle, int n, float* alpha, float2* x, int incx);
         unsafe delegate cublasStatus_t cublasCswap_v2Delegate(cublasContext* handle, int n, float2* x, int incx, float2* y, int incy);
-        unsafe delegate cublasStatus_t cublasCsymm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, int m, int n, float2* alpha, float2* A, int lda, float2* B, int ldb, float2* beta, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasCsymv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float2* alpha, float2* A, int lda, float2* x, int incx, float2* beta, float2* y, int incy);
         unsafe delegate cublasStatus_t cublasCsyr2_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float2* alpha, float2* x, int incx, float2* y, int incy, float2* A, int lda);
-        unsafe delegate cublasStatus_t cublasCsyr2k_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float2* alpha, float2* A, int lda, float2* B, int ldb, float2* beta, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasCsyr_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, int n, float2* alpha, float2* x, int incx, float2* A, int lda);
-        unsafe delegate cublasStatus_t cublasCsyrk3mExDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float2* alpha, IntPtr A, cudaDataType_t Atype, int lda, float2* beta, IntPtr C, cudaDataType_t Ctype, int ldc);
-        unsafe delegate cublasStatus_t cublasCsyrkExDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float2* alpha, IntPtr A, cudaDataType_t Atype, int lda, float2* beta, IntPtr C, cudaDataType_t Ctype, int ldc);
-        unsafe delegate cublasStatus_t cublasCsyrk_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float2* alpha, float2* A, int lda, float2* beta, float2* C, int ldc);
-        unsafe delegate cublasStatus_t cublasCsyrkxDelegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, int n, int k, float2* alpha, float2* A, int lda, float2* B, int ldb, float2* beta, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasCtbmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, int k, float2* A, int lda, float2* x, int incx);
         unsafe delegate cublasStatus_t cublasCtbsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, int k, float2* A, int lda, float2* x, int incx);
         unsafe delegate cublasStatus_t cublasCtpmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, float2* AP, float2* x, int incx);
         unsafe delegate cublasStatus_t cublasCtpsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, float2* AP, float2* x, int incx);
-        /// <summary>
-        /// tpttr and trttp convert between packed and full triangular storage. Only the triangle
-        /// named by uplo is read or written, and the other triangle of A is left as it was.
-        /// </summary>
-        unsafe delegate cublasStatus_t cublasCtpttrDelegate(cublasContext* handle, cublasFillMode_t uplo, int n, float2* AP, float2* A, int lda);
-        unsafe delegate cublasStatus_t cublasCtrmm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, float2* alpha, float2* A, int lda, float2* B, int ldb, float2* C, int ldc);
         unsafe delegate cublasStatus_t cublasCtrmv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, float2* A, int lda, float2* x, int incx);
-        unsafe delegate cublasStatus_t cublasCtrsmBatchedDelegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, float2* alpha, float2*[] A, int lda, float2*[] B, int ldb, int batchCount);
-        unsafe delegate cublasStatus_t cublasCtrsm_v2Delegate(cublasContext* handle, cublasSideMode_t side, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int m, int n, float2* alpha, float2* A, int lda, float2* B, int ldb);
         unsafe delegate cublasStatus_t cublasCtrsv_v2Delegate(cublasContext* handle, cublasFillMode_t uplo, cublasOperation_t trans, cublasDiagType_t diag, int n, float2* A, int lda, float2* x, int incx);
-        unsafe delegate cublasStatus_t cublasCtrttpDelegate(cublasContext* handle, cublasFillMode_t uplo, int n, float2* A, int lda, float2* AP);
         unsafe delegate cublasStatus_t cublasDasum_v2Delegate(cublasContext* handle, int n, double* x, int incx, double* result);
         unsafe delegate cublasStatus_t cublasDaxpy_v2Delegate(cublasContext* handle, int n, double* alpha, double* x, int incx, double* y, int incy);
         unsafe delegate cublasStatus_t cublasDcopy_v2Delegate(cublasContext* handle, int n, double* x, int incx, double* y, int incy);
-        /// <summary>
-        /// In dgmm, mode selects whether x scales the rows of A (left, x of length m) or its
-        /// columns (right, x of length n).
-        /// </summary>
-        unsafe delegate cublasStatus_t cublasDdgmmDelegate(cublasContext* handle, cublasSideMode_t mode, int m, int n, double* A, int lda, double* x, int incx, double* C, int ldc);
         unsafe delegate cublasStatus_t cublasDdot_v2Delegate(cublasContext* handle, int n, double* x, int incx, double* y, int incy, double* result);
         /// <summary>
         /// cublasDestroy_v2 takes the handle by value. The pointer still held by the caller is no
@@ -295,12 +236,7 @@ namespace Alea.CudaToolkit
         /// </summary>
         unsafe delegate cublasStatus_t cublasDestroy_v2Delegate(cublasContext* handle);
         unsafe delegate cublasStatus_t cublasDgbmv_v2Delegate(cublasContext* handle, cublasOperation_t trans, int m, int n, int kl, int ku, double* alpha, double* A, int lda, double* x, int incx, double* beta, double* y, int incy);
-        unsafe delegate cublasStatus_t cublasDgeamDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, double* alpha, double* A, int lda, double* beta, double* B, int ldb, double* C, int ldc);
-        unsafe delegate cublasStatus_t cublasDgelsBatchedDelegate(cublasContext* handle, cublasOperation_t trans, int m, int n, int nrhs, double*[] Aarray, int lda, double*[] Carray, int ldc, int* info, int* devInfoArray, int batchSize);
-        unsafe delegate cublasStatus_t cublasDgemmBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, double* alpha, double*[] Aarray, int lda, double*[] Barray, int ldb, double* beta, double*[] Carray, int ldc, int batchCount);
-        unsafe delegate cublasStatus_t cublasDgemmStridedBatchedDelegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, double* alpha, double* A, int lda, long strideA, double* B, int ldb, long strideB, double* beta, double* C, int ldc, long strideC, int batchCount);
         unsafe delegate cublasStatus_t cublasDgemm_v2Delegate(cublasContext* handle, cublasOperation_t transa, cublasOperation_t transb, int m, int n, int k, double* alpha, double* A, int lda, double* B, int ldb, double* beta, double* C, int ldc);
         unsafe delegate cublasStatus_t cublasDgemv_v2Delegate(cublasContext* handle, cublasOperation_t trans, int m, int n, double* alpha, double* A, int lda, double* x, int incx, double* beta, double* y, int incy);
-        unsafe delegate cublasStatus_t cublasDgeqrfBatchedDelegate(cublasContext* handle, int m, int n, double*[] Aarray, int lda, double*[] TauArray, int* info, int batchSize);
     }
 }

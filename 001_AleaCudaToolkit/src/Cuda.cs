@@ -235,9 +235,8 @@ namespace Alea.CudaToolkit
             x1 = 1 + x1*x1;
             x1 = large*Math.Sqrt(x1);
             // Same fallback as cuCabsf. For zero input the result is exactly 0, and when a part is
-            // above the threshold the result is the plain sum large + small instead of the ratio
-            // form.
-            if (large == 0 || large > 1.0797693134862316e+308 || small > 1.0797693134862316e+308) x1 = large + small;
+            // infinite the result is the plain sum large + small instead of the ratio form.
+            if (large == 0 || large > double.MaxValue || small > double.MaxValue) x1 = large + small;
             return x1;
         }
 

@@ -14,6 +14,7 @@ namespace Alea
         /// Builds a new dictionary on every call and hands it to Register. What a second call does
         /// depends on Register.
         /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
         public static void Run()
         {
             // The collection initializer calls Dictionary.Add for each key, so a repeated library
