@@ -1,0 +1,2 @@
+/* Stand-in for the frame-grabber driver (imaq.dll). */
+#include "image.h"
