@@ -2579,9 +2579,13 @@ namespace Alea.CudaToolkit
         public static cudaError_enum cuGetErrorString(cudaError_enum error, StringBuilder pStr)
         {
             // Driver API calls resolve from the "nvcuda" library and return cudaError_enum rather
-            // than cudaError. cuInit must succeed before most other driver calls are used. pStr is
-            // marshalled through a StringBuilder.
-            return ModuleLoader.LoadAsDelegate<cuGetErrorStringDelegate>("nvcuda", "cuGetErrorString")(error, pStr);
+            // than cudaError. cuInit must succeed before most other driver calls are used. The
+            // native call hands back a pointer to its own constant text, which is appended to pStr.
+            IntPtr text;
+            var result =
+                ModuleLoader.LoadAsDelegate<cuGetErrorStringDelegate>("nvcuda", "cuGetErrorString")(error, out text);
+            pStr.Append(Marshal.PtrToStringAnsi(text));
+            return result;
         }
 
         /// <summary>
@@ -4323,7 +4327,7 @@ namespace Alea.CudaToolkit
 
         private delegate cudaError_enum cuGetErrorNameDelegate(cudaError_enum error, string[] pStr);
 
-        private delegate cudaError_enum cuGetErrorStringDelegate(cudaError_enum error, StringBuilder pStr);
+        private delegate cudaError_enum cuGetErrorStringDelegate(cudaError_enum error, out IntPtr pStr);
 
         private unsafe delegate cudaError_enum cuGetExportTableDelegate(IntPtr ppExportTable,
             CUuuid_st* pExportTableId);

@@ -10,6 +10,21 @@ namespace Toolkit.Tests
         private delegate int VersionDelegate(out int version);
 
         [Fact]
+        public void BindsAnExportOfARegisteredModule()
+        {
+            int version;
+            Assert.Equal(0, ModuleLoader.LoadAsDelegate<VersionDelegate>("cudart", "cudaRuntimeGetVersion")(out version));
+            Assert.Equal(8000, version);
+        }
+
+        [Fact]
+        public void MissingExportThrowsNamingIt()
+        {
+            var e = Assert.Throws<EntryPointNotFoundException>(() => ModuleLoader.LoadAsDelegate<VersionDelegate>("cudart", "cudaNoSuchEntry"));
+            Assert.Contains("cudaNoSuchEntry", e.Message);
+        }
+
+        [Fact]
         public void UnknownModuleThrowsNamingIt()
         {
             var e = Assert.Throws<KeyNotFoundException>(() => ModuleLoader.LoadAsDelegate<VersionDelegate>("nosuchlib", "entry"));

@@ -1,0 +1,60 @@
+using System;
+using System.Text;
+using Alea.CudaToolkit;
+using Xunit;
+
+namespace Toolkit.Tests
+{
+    public unsafe class DriverTests
+    {
+        [Fact]
+        public void ContextAllocatesCopiesAndSetsMemory()
+        {
+            int device, major;
+            ulong total, dptr;
+            CUctx_st* context;
+            CUctx_st* current;
+            var name = new StringBuilder(64);
+            var values = new uint[] { 1, 2, 3, 4, 5, 6 };
+            Ok(Cuda.cuInit(0));
+            Ok(Cuda.cuDeviceGet(&device, 0));
+            Ok(Cuda.cuDeviceGetName(name, name.Capacity, device));
+            Ok(Cuda.cuDeviceTotalMem_v2(&total, device));
+            var attribute = CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_CAPABILITY_MAJOR;
+            Ok(Cuda.cuDeviceGetAttribute(&major, attribute, device));
+            Assert.Equal("Host memory stand-in device", name.ToString());
+            Assert.True(total > 0);
+            Assert.Equal(6, major);
+            Ok(Cuda.cuCtxCreate_v2(&context, 0, device));
+            Ok(Cuda.cuCtxGetCurrent(&current));
+            Assert.True(current == context);
+            Ok(Cuda.cuMemAlloc_v2(&dptr, 6 * sizeof(uint)));
+            fixed (uint* host = values)
+            {
+                Ok(Cuda.cuMemcpyHtoD_v2(dptr, new IntPtr(host), 6 * sizeof(uint)));
+                Ok(Cuda.cuMemsetD32_v2(dptr + 2 * sizeof(uint), 9, 3));
+                Ok(Cuda.cuCtxSynchronize());
+                Ok(Cuda.cuMemcpyDtoH_v2(new IntPtr(host), dptr, 6 * sizeof(uint)));
+            }
+            Assert.Equal(new uint[] { 1, 2, 9, 9, 9, 6 }, values);
+            Ok(Cuda.cuMemFree_v2(dptr));
+            Ok(Cuda.cuCtxDestroy_v2(context));
+        }
+
+        [Fact]
+        public void BadDeviceOrdinalHasItsText()
+        {
+            int device;
+            var text = new StringBuilder();
+            var error = Cuda.cuDeviceGet(&device, 1);
+            Ok(Cuda.cuGetErrorString(error, text));
+            Assert.Equal(cudaError_enum.CUDA_ERROR_INVALID_DEVICE, error);
+            Assert.Equal("invalid device ordinal", text.ToString());
+        }
+
+        private static void Ok(cudaError_enum error)
+        {
+            Assert.Equal(cudaError_enum.CUDA_SUCCESS, error);
+        }
+    }
+}
