@@ -144,7 +144,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
 
                 // Address and Size are written to the same slot i. The driver reads the pair
                 // together, so one cannot be set without the other.
-                ImaqBufferManager.SetBufferElement(_bufferListHandle, i, ImaqBufferItemType.Address, buffer.Buffer.ToInt32());
+                ImaqBufferManager.SetBufferElement(_bufferListHandle, i, ImaqBufferItemType.Address, buffer.Buffer);
                 ImaqBufferManager.SetBufferElement(_bufferListHandle, i, ImaqBufferItemType.Size, size);
             }
         }

@@ -275,7 +275,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
             }
             // When the session reports that pulse updates are unsupported, this returns without
             // error and Delay and Width keep their old values.
-            if ((bool)_session.Attributes[ImaqStandardAttribute.PulseUpdatesSupported].GetValue())
+            if ((int)_session.Attributes[ImaqStandardAttribute.PulseUpdatesSupported].GetValue() != 0)
             {
                 ImaqSessionManager.RatePulse(delay, width, out delayTicks, out widthTicks, out tb);
 

@@ -7,9 +7,6 @@
 #include <stddef.h>
 #include <stdint.h>
 
-/* First field of every image, so a call given either an image or raw pixel memory can tell. */
-#define IMAGE_MAGIC 0x494D4731u
-
 /* Pixel types, numbered as the managed ImageType. */
 typedef enum {
     IMAGE_U8 = 0,
@@ -27,7 +24,6 @@ typedef enum {
  * block with Marshal.AllocHGlobal/FreeHGlobal, which are malloc/free here, and always sets
  * lineWidth to width + 2 * border. */
 typedef struct {
-    uint32_t magic;     /* IMAGE_MAGIC */
     int32_t type;       /* ImageType */
     int32_t width;
     int32_t height;

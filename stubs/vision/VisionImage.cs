@@ -31,7 +31,7 @@ namespace NationalInstruments.Vision
         public VisionImage(ImageType type, int borderSize)
         {
             _image = Marshal.AllocHGlobal(sizeof(NativeImage));
-            *Native = new NativeImage { Magic = NativeImage.ImageMagic };
+            *Native = new NativeImage();
             Allocate(type, 0, 0, borderSize);
         }
 
@@ -152,9 +152,6 @@ namespace NationalInstruments.Vision.Internal
     [StructLayout(LayoutKind.Sequential)]
     internal struct NativeImage
     {
-        public const uint ImageMagic = 0x494D4731;
-
-        public uint Magic;
         public ImageType Type;
         public int Width;
         public int Height;

@@ -125,6 +125,19 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
       }
 
       /// <summary>
+      /// Writes the address of a buffer list element.
+      /// </summary>
+      /// <param name="bufferListHandle">Buffer list handle.</param>
+      /// <param name="element">Index of the element.</param>
+      /// <param name="itemType">Item to write.</param>
+      /// <param name="value">Item value.</param>
+      public static void SetBufferElement(ImaqBufferListHandle bufferListHandle, int element, ImaqBufferItemType itemType, IntPtr value)
+      {
+         int result = ImaqDll.imgSetBufferElement2(bufferListHandle, element, itemType, value);
+         ExceptionBuilder.CheckErrorAndThrow(result);
+      }
+
+      /// <summary>
       /// Writes the command of a buffer list element.
       /// </summary>
       /// <param name="bufferListHandle">Buffer list handle.</param>

@@ -381,6 +381,16 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
             int value);
 
         /// <summary>
+        /// The Address item takes a whole pointer, which neither integer overload can carry.
+        /// </summary>
+        [global::System.Runtime.InteropServices.DllImport("imaq.dll", EntryPoint = "imgSetBufferElement2")]
+        public static extern int imgSetBufferElement2(
+            ImaqBufferListHandle bufferListHandle,
+            int element,
+            ImaqBufferItemType itemType,
+            global::System.IntPtr value);
+
+        /// <summary>
         /// imgMemLock and imgMemUnlock operate on a whole buffer list and are expected to be
         /// paired.
         /// </summary>

@@ -15,8 +15,8 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
    {
       /// <summary>
       /// Attribute identifier the driver uses for the row stride, in pixels, of the buffers it
-      /// fills. Set it before every acquisition into vision buffers or buffer lists so the driver
-      /// steps rows by the buffer's stride rather than by the image or region width.
+      /// fills. Set it before every acquisition into vision buffers, pixel arrays or buffer lists
+      /// so the driver steps rows by the buffer's stride rather than by the image or region width.
       /// </summary>
       private const int IMG_ATTR_ROWPIXELS = 1073086657;
 
@@ -338,6 +338,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
          try
          {
             IntPtr address = gCHandle.AddrOfPinnedObject();
+            ImaqAttributeManager.SetAttribute(sessionHandle, IMG_ATTR_ROWPIXELS, (int)Utilities.GetRowPixels(pixelArray));
             int result = ImaqDll.imgSnap(sessionHandle, ref address);
             ExceptionBuilder.CheckErrorAndThrow(result);
          }
@@ -430,10 +431,20 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
       /// <param name="waitForNextBuffer">Wait for the next buffer before releasing.</param>
       public static void Grab(ImaqSessionHandle sessionHandle, VisionImage image, bool waitForNextBuffer)
       {
-         // The image's native handle field is passed by reference, so the driver can write to it
-         // directly.
-         int result = ImaqDll.imgGrab(sessionHandle, ref image._image, Convert.ToUInt32(waitForNextBuffer));
-         ExceptionBuilder.CheckErrorAndThrow(result);
+         // As in Snap, the driver writes into the image's pixels, which CreateVisionBuffer hands
+         // over and MarkDisposeVisionBuffer gives back.
+         int rowPixels;
+         IntPtr buffer = ImaqBufferManager.CreateVisionBuffer(sessionHandle, image, out rowPixels);
+         try
+         {
+            ImaqAttributeManager.SetAttribute(sessionHandle, IMG_ATTR_ROWPIXELS, rowPixels);
+            int result = ImaqDll.imgGrab(sessionHandle, ref buffer, Convert.ToUInt32(waitForNextBuffer));
+            ExceptionBuilder.CheckErrorAndThrow(result);
+         }
+         finally
+         {
+            ImaqBufferManager.MarkDisposeVisionBuffer(image);
+         }
       }
 
       /// <summary>
@@ -450,6 +461,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
          try
          {
             IntPtr address = gCHandle.AddrOfPinnedObject();
+            ImaqAttributeManager.SetAttribute(sessionHandle, IMG_ATTR_ROWPIXELS, (int)Utilities.GetRowPixels(pixelArray));
             int result = ImaqDll.imgGrab(sessionHandle, ref address, Convert.ToUInt32(waitForNextBuffer));
             ExceptionBuilder.CheckErrorAndThrow(result);
          }
@@ -470,8 +482,17 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
       /// <param name="waitForNextBuffer">Wait for the next buffer before releasing.</param>
       public static void GrabArea(ImaqSessionHandle sessionHandle, VisionImage image, RectangleContour roi, bool waitForNextBuffer)
       {
-         int result = ImaqDll.imgGrabArea(sessionHandle, ref image._image, Convert.ToUInt32(waitForNextBuffer), (UInt32)roi.Top, (UInt32)roi.Left, (UInt32)roi.Height, (UInt32)roi.Width, 0);
-         ExceptionBuilder.CheckErrorAndThrow(result);
+         int rowPixels;
+         IntPtr buffer = ImaqBufferManager.CreateVisionBuffer(sessionHandle, image, out rowPixels);
+         try
+         {
+            int result = ImaqDll.imgGrabArea(sessionHandle, ref buffer, Convert.ToUInt32(waitForNextBuffer), (UInt32)roi.Top, (UInt32)roi.Left, (UInt32)roi.Height, (UInt32)roi.Width, (UInt32)rowPixels);
+            ExceptionBuilder.CheckErrorAndThrow(result);
+         }
+         finally
+         {
+            ImaqBufferManager.MarkDisposeVisionBuffer(image);
+         }
       }
 
       /// <summary>
@@ -682,21 +703,32 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
       /// <param name="image">Buffer in which to store pixel values.</param>
       public static UInt32 CopyArea(ImaqSessionHandle sessionHandle, UInt32 bufferNumber, RectangleContour roi, ImaqOverwriteMode overwriteMode, VisionImage image)
       {
-         // The bottom of the copied rectangle is reported by the driver but not returned.
-         UInt32 rectangleBottom, dataIndex;
-         int result = ImaqDll.imgSessionCopyAreaByNumber(sessionHandle,
-                                    bufferNumber,
-                                    (UInt32)roi.Top,
-                                    (UInt32)roi.Left,
-                                    (UInt32)roi.Height,
-                                    (UInt32)roi.Width,
-                                    image._image,
-                                    0,
-                                    overwriteMode,
-                                    out dataIndex,
-                                    out rectangleBottom);
-         ExceptionBuilder.CheckErrorAndThrow(result);
-         return dataIndex;
+         // As in SnapArea, the driver writes into the image's pixels, sized to the region, which
+         // CreateVisionBuffer hands over and MarkDisposeVisionBuffer gives back.
+         int rowPixels;
+         IntPtr buffer = ImaqBufferManager.CreateVisionBuffer(sessionHandle, image, roi.Height, roi.Width, out rowPixels);
+         try
+         {
+            // The bottom of the copied rectangle is reported by the driver but not returned.
+            UInt32 rectangleBottom, dataIndex;
+            int result = ImaqDll.imgSessionCopyAreaByNumber(sessionHandle,
+                                       bufferNumber,
+                                       (UInt32)roi.Top,
+                                       (UInt32)roi.Left,
+                                       (UInt32)roi.Height,
+                                       (UInt32)roi.Width,
+                                       buffer,
+                                       (UInt32)rowPixels,
+                                       overwriteMode,
+                                       out dataIndex,
+                                       out rectangleBottom);
+            ExceptionBuilder.CheckErrorAndThrow(result);
+            return dataIndex;
+         }
+         finally
+         {
+            ImaqBufferManager.MarkDisposeVisionBuffer(image);
+         }
       }
 
       /// <summary>
@@ -753,12 +785,25 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
       /// <param name="image">Buffer in which to store pixel values</param>
       public static UInt32 Copy(ImaqSessionHandle sessionHandle, UInt32 bufferNumber, ImaqOverwriteMode overwriteMode, VisionImage image)
       {
-         // The buffer size output is ignored; only the index of the data actually copied is
-         // returned.
-         UInt32 bufferSize, dataIndex;
-         int result = ImaqDll.imgSessionCopyBufferByNumber(sessionHandle, bufferNumber, image._image, overwriteMode, out dataIndex, out bufferSize);
-         ExceptionBuilder.CheckErrorAndThrow(result);
-         return dataIndex;
+         // As in Snap, the driver writes into the image's pixels, sized to the region of interest,
+         // which CreateVisionBuffer hands over and MarkDisposeVisionBuffer gives back.
+         RectangleContour roi = GetRoi(sessionHandle);
+         int rowPixels;
+         IntPtr buffer = ImaqBufferManager.CreateVisionBuffer(sessionHandle, image, roi.Height, roi.Width, out rowPixels);
+         try
+         {
+            ImaqAttributeManager.SetAttribute(sessionHandle, IMG_ATTR_ROWPIXELS, rowPixels);
+            // The buffer size output is ignored; only the index of the data actually copied is
+            // returned.
+            UInt32 bufferSize, dataIndex;
+            int result = ImaqDll.imgSessionCopyBufferByNumber(sessionHandle, bufferNumber, buffer, overwriteMode, out dataIndex, out bufferSize);
+            ExceptionBuilder.CheckErrorAndThrow(result);
+            return dataIndex;
+         }
+         finally
+         {
+            ImaqBufferManager.MarkDisposeVisionBuffer(image);
+         }
       }
 
       /// <summary>
@@ -775,6 +820,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
          {
             IntPtr address = gCHandle.AddrOfPinnedObject();
             UInt32 bufferSize, dataIndex;
+            ImaqAttributeManager.SetAttribute(sessionHandle, IMG_ATTR_ROWPIXELS, (int)Utilities.GetRowPixels(pixelArray));
             int result = ImaqDll.imgSessionCopyBufferByNumber(sessionHandle, bufferNumber, address, overwriteMode, out dataIndex, out bufferSize);
             ExceptionBuilder.CheckErrorAndThrow(result);
             return dataIndex;
