@@ -651,9 +651,12 @@ static const struct { int32_t code; const char *text; } errorTexts[] = {
     { IMG_ERR_BOARD_NOT_RUNNING, "No acquisition is set up or running." },
     { IMG_ERR_BOARD_RUNNING, "An acquisition is already running." },
     { IMG_ERR_TIMEOUT, "The operation timed out." },
+    { IMG_ERR_TRIGGER_LOOPBACK, "The line is a trigger input and can't be driven." },
     { IMG_ERR_NO_INTERFACE_FOUND, "No interface of that name was found." },
     { IMG_ERR_BAD_TRIGGER_ACTION, "The trigger action is not valid." },
+    { IMG_ERR_PULSE_NO_IDS_AVAILABLE, "No pulse generator is free." },
     { IMG_ERR_BAD_PULSE_ID, "The pulse is not valid." },
+    { IMG_ERR_SERIAL_READ_TIMEOUT, "Nothing arrived on the serial port before the timeout." },
     { IMG_ERR_SERIAL_TIMEOUT, "The serial transfer timed out." },
     { IMG_ERR_PULSE_NOT_STARTED, "The pulse has not been started." },
     { IMG_ERR_BAD_PULSE_MODE, "The pulse mode is not valid." },
@@ -677,6 +680,7 @@ static const struct { int32_t code; const char *text; } errorTexts[] = {
     { IMG_ERR_BAD_BITS_PER_PIXEL, "The bit depth is not valid." },
     { IMG_ERR_BAD_SIGNAL_TYPE, "The signal type is not valid." },
     { IMG_ERR_ROWPIXELS_TOO_SMALL, "The row is narrower than the region." },
+    { IMG_ERR_ROI_WIDTH_NOT_ALIGNED, "The region's left edge or width is not aligned." },
     { IMG_ERR_BAD_CAMERA_ATTRIBUTE_VALUE, "The camera attribute value is not valid." },
 };
 

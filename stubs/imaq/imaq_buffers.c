@@ -6,10 +6,11 @@
  * An acquisition walks the elements of its list from the first, writing one frame to each after
  * skipping the element's skip count of frames, and follows each element's command: Next goes on
  * to the following element (past the last one the acquisition ends), Loop goes back to the first,
- * Stop ends it. Buffers are numbered 0, 1, 2, ... from the start. A list that never loops is
- * acquired to its end as soon as the acquisition starts; one that loops writes its buffers as
- * callers wait for them (extract, copy) or as its thread acquires them, so every buffer number
- * holds a known frame. */
+ * Stop ends it. Buffers are numbered 0, 1, 2, ... from the start. Started by a setup call,
+ * imgSessionStartAcquisition or a synchronous imgSessionAcquire, a list that never loops is
+ * acquired to its end before the call returns, and one that loops writes its buffers as callers
+ * wait for them (extract, copy); an asynchronous imgSessionAcquire acquires one buffer per frame
+ * period on a thread of its own. So every buffer number holds a known frame. */
 #include <pthread.h>
 #include <stdlib.h>
 #include <string.h>
@@ -74,7 +75,7 @@ typedef struct {
     Acquisition *acquisition;
     AcquireCallback callback;
     int generation;
-} Run;
+} ThreadArgs;
 
 static pthread_mutex_t listLock = PTHREAD_MUTEX_INITIALIZER;
 
@@ -234,13 +235,13 @@ static void start(Acquisition *a)
     a->session->acquiring = 1;
 }
 
-/* Skips the next element's skip count of frames, writes the following frame to it and follows
- * its command. Called with the lock held while the acquisition runs. */
+/* Skips the next element's skip count of frames (0 and 1 skip none), writes the following frame
+ * to it and follows its command. Called with the lock held while the acquisition runs. */
 static void acquireBuffer(Acquisition *a)
 {
     Session *s = a->session;
     Element *e = &a->list->elements[a->position];
-    __atomic_fetch_add(&s->frameCount, e->skipCount, __ATOMIC_SEQ_CST);
+    __atomic_fetch_add(&s->frameCount, e->skipCount > 1 ? e->skipCount : 0, __ATOMIC_SEQ_CST);
     fillFrame(s, e->address, a->rowPixels, 0, 0, a->height, a->width);
     e->actualHeight = a->height;
     e->number = a->acquired++;
@@ -329,20 +330,20 @@ int32_t imgSessionStartAcquisition(uintptr_t sid)
  * Ends too when the acquisition is stopped or the session closed. */
 static void *acquisitionThread(void *arg)
 {
-    Run run = *(Run *)arg;
-    Acquisition *a = run.acquisition;
+    ThreadArgs args = *(ThreadArgs *)arg;
+    Acquisition *a = args.acquisition;
     free(arg);
     for (;;)
     {
         usleep(FRAME_PERIOD_US);
         pthread_mutex_lock(&a->lock);
-        if (a->generation != run.generation || !a->session->acquiring) break;
+        if (a->generation != args.generation || !a->session->acquiring) break;
         acquireBuffer(a);
         int done = !a->session->acquiring, loops = loopLength(a->list) != 0;
         uint32_t id = (uint32_t)a->session->id;
         pthread_mutex_unlock(&a->lock);
         if ((done || loops)
-            && (run.callback(id, IMG_SUCCESS, done ? SIGNAL_ACQUISITION_DONE : SIGNAL_BUFFER_COMPLETE, NULL) == 0 || done))
+            && (args.callback(id, IMG_SUCCESS, done ? SIGNAL_ACQUISITION_DONE : SIGNAL_BUFFER_COMPLETE, NULL) == 0 || done))
         {
             pthread_mutex_lock(&a->lock);
             break;
@@ -363,12 +364,12 @@ int32_t imgSessionAcquire(uintptr_t sid, uint32_t async, AcquireCallback callbac
     else if (!async) run(a);
     else
     {
-        Run *r = malloc(sizeof *r);
+        ThreadArgs *args = malloc(sizeof *args);
         pthread_t thread;
         start(a);
-        *r = (Run){ a, callback, a->generation };
+        *args = (ThreadArgs){ a, callback, a->generation };
         a->refs++;
-        pthread_create(&thread, NULL, acquisitionThread, r);
+        pthread_create(&thread, NULL, acquisitionThread, args);
         pthread_detach(thread);
     }
     pthread_mutex_unlock(&a->lock);
@@ -382,7 +383,6 @@ static uint32_t stop(Session *s)
     s->acquiring = 0;
     if (a == NULL) return NOT_ACQUIRED;
     pthread_mutex_lock(&a->lock);
-    s->acquiring = 0;
     a->generation++;
     uint32_t last = a->acquired - 1;
     pthread_mutex_unlock(&a->lock);

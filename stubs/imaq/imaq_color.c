@@ -5,8 +5,6 @@
 
 #include "imaq_standin.h"
 
-#define IMG_ERR_ROI_WIDTH_NOT_ALIGNED ((int32_t)0xBFF60119)   /* ImaqError.RoiWidthNotAligned */
-
 #define LUT_DEFAULT 0x10        /* ImaqLookupTableType.Default */
 #define LUT_TAP0 0x100          /* ImaqLookupTableType.Tap0: the camera's only tap */
 #define ROI_FIT_LARGER 0        /* ImaqRoiFitMode.Larger */

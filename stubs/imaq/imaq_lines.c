@@ -3,11 +3,11 @@
  *
  * A session has lines of five types (ImaqSignalType External to ScaledEncoder, Status aside), as
  * many of each as the attributes NumExternalLines, NumRtsiLines, NumIsoInLines and NumIsoOutLines
- * say, and one scaled encoder input. A line is high or low: driven asserted or unasserted with a polarity,
- * following the line it is routed from, or low when nothing drives it. Every change of a level
- * counts a rising or falling edge, which is what signal waits look for; the status signals
- * FrameStart, FrameDone and BufferComplete happen once per frame the core acquires. The serial
- * port's camera answers each write with the bytes written. */
+ * say, and one scaled encoder input. A line is high or low: driven asserted or unasserted with a
+ * polarity, following the line it is routed from, or low when nothing drives it. Every change of
+ * a level counts a rising or falling edge, which is what signal waits look for; the status
+ * signals FrameStart, FrameDone and BufferComplete happen once per frame the core acquires. The
+ * serial port's camera answers each write with the bytes written. */
 #include <math.h>
 #include <pthread.h>
 #include <stdlib.h>
@@ -15,11 +15,6 @@
 #include <time.h>
 
 #include "imaq_standin.h"
-
-/* Status codes the core header does not list, valued as ImaqError. */
-#define IMG_ERR_TRIGGER_LOOPBACK        ((int32_t)0xBFF60026)
-#define IMG_ERR_PULSE_NO_IDS_AVAILABLE  ((int32_t)0xBFF6003C)
-#define IMG_ERR_SERIAL_READ_TIMEOUT     ((int32_t)0xBFF60093)
 
 /* Values of ImaqSignalType, ImaqSignalState, ImaqSignalStatus, ImaqTriggerAction,
  * ImaqTriggerDriveSource and ImaqPulseTimebase. */
@@ -30,6 +25,8 @@ enum { ACTION_NONE = 0, ACTION_LINE = 5 };
 enum { DRIVE_DISABLED = 0, DRIVE_ASSERTED = 5 };
 enum { TIMEBASE_50MHZ = 2, TIMEBASE_100KHZ = 3 };
 
+/* Bytes the serial port holds, pulse generators on the board, and how often a wait looks at the
+ * frame count, which changes without telling it. */
 enum { SERIAL_SIZE = 4096, PULSES = 8, POLL_MS = 5 };
 
 #define ATTR_ENCODER_POSITION IMG_ATTR(0x1B3)
@@ -91,7 +88,8 @@ static void releaseLines(Lines *lines)
     pthread_mutex_lock(&linesLock);
     int last = --lines->refs == 0;
     pthread_mutex_unlock(&linesLock);
-    if (last) {
+    if (last)
+    {
         pthread_cond_destroy(&lines->changed);
         pthread_mutex_destroy(&lines->lock);
         free(lines);
@@ -118,7 +116,8 @@ static Lines *acquireLines(uintptr_t sid)
     pthread_mutex_lock(&linesLock);
     Session *session = sessionFromId(sid);
     Lines *lines = session ? session->ext[EXT_LINES] : NULL;
-    if (session && !lines && (lines = calloc(1, sizeof(Lines)))) {
+    if (session && !lines && (lines = calloc(1, sizeof(Lines))))
+    {
         pthread_mutex_init(&lines->lock, NULL);
         pthread_cond_init(&lines->changed, NULL);
         lines->refs = 1;
@@ -137,8 +136,7 @@ static Lines *acquireLines(uintptr_t sid)
 
 static int32_t findLine(Lines *lines, uint32_t type, int32_t number, Line **line)
 {
-    if (type >= LINE_TYPES || type == SIGNAL_STATUS)
-        return IMG_ERR_BAD_SIGNAL_TYPE;
+    if (type >= LINE_TYPES || type == SIGNAL_STATUS) return IMG_ERR_BAD_SIGNAL_TYPE;
     uint32_t key = lineCountKeys[type];
     if (number < 0 || number >= (key ? (int32_t)sessionAttr(lines->session, key)->u : 1))
         return IMG_ERR_TRIGGER_BAD_NUMBER;
@@ -160,10 +158,12 @@ static int driveLevel(Lines *lines, const Line *line, int depth)
 static void settle(Lines *lines)
 {
     for (int t = 0; t < LINE_TYPES; t++)
-        for (int n = 0; n < LINES_PER_TYPE; n++) {
+        for (int n = 0; n < LINES_PER_TYPE; n++)
+        {
             Line *line = &lines->lines[t][n];
             int level = driveLevel(lines, line, 0);
-            if (level && !line->level) {
+            if (level && !line->level)
+            {
                 line->rises++;
                 if (t == SIGNAL_SCALED_ENCODER && n == 0)
                     sessionAttr(lines->session, ATTR_ENCODER_POSITION)->u++;
@@ -214,19 +214,19 @@ static int waitChange(Lines *lines, const struct timespec *deadline)
 static int32_t waitSignal(Lines *lines, uint32_t type, int32_t id, int32_t state, int again,
                           uint32_t *seen, const struct timespec *deadline)
 {
-    for (;;) {
-        if (lines->closed)
-            return IMG_ERR_BOARD_CLOSED;
+    for (;;)
+    {
+        if (lines->closed) return IMG_ERR_BOARD_CLOSED;
         uint32_t count = occurrences(lines, type, id, state);
         int held = type != SIGNAL_STATUS && !again
             && ((state == STATE_HIGH && lines->lines[type][id].level)
                 || (state == STATE_LOW && !lines->lines[type][id].level));
-        if (held || count != *seen) {
+        if (held || count != *seen)
+        {
             *seen = count;
             return IMG_SUCCESS;
         }
-        if (!waitChange(lines, deadline))
-            return IMG_ERR_TIMEOUT;
+        if (!waitChange(lines, deadline)) return IMG_ERR_TIMEOUT;
     }
 }
 
@@ -240,8 +240,7 @@ static int32_t checkSignal(Lines *lines, uint32_t type, int32_t id)
 static int32_t configureLine(uintptr_t sid, uint32_t type, int32_t number, int32_t action)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     Line *line;
     pthread_mutex_lock(&lines->lock);
     int32_t status = findLine(lines, type, number, &line);
@@ -271,14 +270,14 @@ int32_t imgSessionTriggerDrive2(uintptr_t sid, uint32_t triggerType, int32_t tri
                                 int32_t polarity, int32_t source)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     Line *line;
     pthread_mutex_lock(&lines->lock);
     int32_t status = findLine(lines, triggerType, triggerNumber, &line);
     if (status == IMG_SUCCESS && source != DRIVE_DISABLED && line->action != ACTION_NONE)
         status = IMG_ERR_TRIGGER_LOOPBACK;
-    if (status == IMG_SUCCESS) {
+    if (status == IMG_SUCCESS)
+    {
         line->drive = source;
         line->drivePolarity = polarity;
         line->routeType = -1;
@@ -293,8 +292,7 @@ int32_t imgSessionTriggerRead2(uintptr_t sid, uint32_t triggerType, int32_t trig
                                int32_t polarity, uint32_t *status)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     Line *line;
     pthread_mutex_lock(&lines->lock);
     int32_t result = findLine(lines, triggerType, triggerNumber, &line);
@@ -309,16 +307,14 @@ int32_t imgSessionTriggerRoute2(uintptr_t sid, uint32_t srcTrigType, int32_t src
                                 uint32_t dstTrigType, int32_t dstTrigNumber)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     Line *source, *line;
     pthread_mutex_lock(&lines->lock);
     int32_t status = findLine(lines, srcTrigType, srcTrigNumber, &source);
+    if (status == IMG_SUCCESS) status = findLine(lines, dstTrigType, dstTrigNumber, &line);
+    if (status == IMG_SUCCESS && line->action != ACTION_NONE) status = IMG_ERR_TRIGGER_LOOPBACK;
     if (status == IMG_SUCCESS)
-        status = findLine(lines, dstTrigType, dstTrigNumber, &line);
-    if (status == IMG_SUCCESS && line->action != ACTION_NONE)
-        status = IMG_ERR_TRIGGER_LOOPBACK;
-    if (status == IMG_SUCCESS) {
+    {
         line->routeType = (int32_t)srcTrigType;
         line->routeNumber = srcTrigNumber;
         line->drive = DRIVE_DISABLED;
@@ -332,11 +328,11 @@ int32_t imgSessionTriggerRoute2(uintptr_t sid, uint32_t srcTrigType, int32_t src
 int32_t imgSessionTriggerClear(uintptr_t sid)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     pthread_mutex_lock(&lines->lock);
     for (int t = 0; t < LINE_TYPES; t++)
-        for (int n = 0; n < LINES_PER_TYPE; n++) {
+        for (int n = 0; n < LINES_PER_TYPE; n++)
+        {
             Line *line = &lines->lines[t][n];
             line->action = ACTION_NONE;
             line->drive = DRIVE_DISABLED;
@@ -354,12 +350,11 @@ int32_t imgPulseRate(double delayTime, double widthTime, int32_t *delay, int32_t
 {
     static const double rates[] = { 50e6, 100e3 };
     static const int32_t timebases[] = { TIMEBASE_50MHZ, TIMEBASE_100KHZ };
-    if (!(delayTime >= 0))
-        return IMG_ERR_BAD_PARAMETER_1;
-    if (!(widthTime > 0))
-        return IMG_ERR_BAD_PARAMETER_2;
+    if (!(delayTime >= 0)) return IMG_ERR_BAD_PARAMETER_1;
+    if (!(widthTime > 0)) return IMG_ERR_BAD_PARAMETER_2;
     for (int i = 0; i < 2; i++)
-        if (round(fmax(delayTime, widthTime) * rates[i]) <= INT32_MAX) {
+        if (round(fmax(delayTime, widthTime) * rates[i]) <= INT32_MAX)
+        {
             *delay = (int32_t)round(delayTime * rates[i]);
             *width = (int32_t)fmax(1, round(widthTime * rates[i]));
             *timebase = timebases[i];
@@ -376,7 +371,8 @@ int32_t imgPulseCreate2(int32_t timebase, int32_t delay, int32_t width, uint32_t
     int32_t status = IMG_ERR_PULSE_NO_IDS_AVAILABLE;
     pthread_mutex_lock(&pulseLock);
     for (int i = 0; i < PULSES; i++)
-        if (!pulses[i].id) {
+        if (!pulses[i].id)
+        {
             Pulse pulse = { ++lastPulseId, timebase, delay, width, pulseMode, 0 };
             pulses[i] = pulse;
             *plsID = pulse.id;
@@ -392,8 +388,7 @@ static Pulse *lockPulse(uintptr_t id)
 {
     pthread_mutex_lock(&pulseLock);
     for (int i = 0; i < PULSES; i++)
-        if (id && pulses[i].id == id)
-            return &pulses[i];
+        if (id && pulses[i].id == id) return &pulses[i];
     pthread_mutex_unlock(&pulseLock);
     return NULL;
 }
@@ -401,8 +396,7 @@ static Pulse *lockPulse(uintptr_t id)
 int32_t imgPulseDispose(uintptr_t plsID)
 {
     Pulse *pulse = lockPulse(plsID);
-    if (!pulse)
-        return IMG_ERR_BAD_PULSE_ID;
+    if (pulse == NULL) return IMG_ERR_BAD_PULSE_ID;
     pulse->id = 0;
     pthread_mutex_unlock(&pulseLock);
     return IMG_SUCCESS;
@@ -410,11 +404,9 @@ int32_t imgPulseDispose(uintptr_t plsID)
 
 int32_t imgPulseStart(uintptr_t pid, uintptr_t sid)
 {
-    if (!sessionFromId(sid))
-        return IMG_ERR_BOARD_CLOSED;
+    if (!sessionFromId(sid)) return IMG_ERR_BOARD_CLOSED;
     Pulse *pulse = lockPulse(pid);
-    if (!pulse)
-        return IMG_ERR_BAD_PULSE_ID;
+    if (pulse == NULL) return IMG_ERR_BAD_PULSE_ID;
     pulse->session = sid;
     pthread_mutex_unlock(&pulseLock);
     return IMG_SUCCESS;
@@ -423,8 +415,7 @@ int32_t imgPulseStart(uintptr_t pid, uintptr_t sid)
 int32_t imgPulseUpdate(uintptr_t pid, uintptr_t sid, int32_t delay, int32_t width)
 {
     Pulse *pulse = lockPulse(pid);
-    if (!pulse)
-        return IMG_ERR_BAD_PULSE_ID;
+    if (pulse == NULL) return IMG_ERR_BAD_PULSE_ID;
     pulse->delay = delay;
     pulse->width = width;
     pthread_mutex_unlock(&pulseLock);
@@ -434,8 +425,7 @@ int32_t imgPulseUpdate(uintptr_t pid, uintptr_t sid, int32_t delay, int32_t widt
 int32_t imgPulseStop(uintptr_t pid)
 {
     Pulse *pulse = lockPulse(pid);
-    if (!pulse)
-        return IMG_ERR_BAD_PULSE_ID;
+    if (pulse == NULL) return IMG_ERR_BAD_PULSE_ID;
     int32_t status = pulse->session ? IMG_SUCCESS : IMG_ERR_PULSE_NOT_STARTED;
     pulse->session = 0;
     pthread_mutex_unlock(&pulseLock);
@@ -446,13 +436,13 @@ int32_t imgSessionWaitSignal2(uintptr_t sid, uint32_t signalType, int32_t signal
                               int32_t state, int32_t timeout)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     struct timespec deadline;
     deadlineAfter(&deadline, timeout);
     pthread_mutex_lock(&lines->lock);
     int32_t status = checkSignal(lines, signalType, signalIdentifier);
-    if (status == IMG_SUCCESS) {
+    if (status == IMG_SUCCESS)
+    {
         uint32_t seen = occurrences(lines, signalType, signalIdentifier, state);
         status = waitSignal(lines, signalType, signalIdentifier, state, 0, &seen, &deadline);
     }
@@ -468,9 +458,11 @@ static void *waitSignalAsync(void *arg)
     AsyncWait *wait = arg;
     int again = 0;
     int32_t status;
-    do {
+    do
+    {
         pthread_mutex_lock(&wait->lines->lock);
-        status = waitSignal(wait->lines, wait->type, wait->id, wait->state, again, &wait->seen, NULL);
+        status = waitSignal(wait->lines, wait->type, wait->id, wait->state, again, &wait->seen,
+                            NULL);
         pthread_mutex_unlock(&wait->lines->lock);
         again = 1;
     } while (status == IMG_SUCCESS
@@ -484,19 +476,21 @@ int32_t imgSessionWaitSignalAsync2(uintptr_t sid, uint32_t signalType, int32_t s
                                    int32_t state, SignalCallback function, void *data)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     pthread_mutex_lock(&lines->lock);
     int32_t status = checkSignal(lines, signalType, signalIdentifier);
     AsyncWait *wait = status == IMG_SUCCESS ? malloc(sizeof(AsyncWait)) : NULL;
-    if (wait) {
+    if (wait)
+    {
         AsyncWait start = { lines, (uint32_t)sid, signalType, signalIdentifier, state,
-                            occurrences(lines, signalType, signalIdentifier, state), function, data };
+                            occurrences(lines, signalType, signalIdentifier, state),
+                            function, data };
         *wait = start;
     }
     pthread_mutex_unlock(&lines->lock);
     pthread_t thread;
-    if (status == IMG_SUCCESS && (!wait || pthread_create(&thread, NULL, waitSignalAsync, wait))) {
+    if (status == IMG_SUCCESS && (!wait || pthread_create(&thread, NULL, waitSignalAsync, wait)))
+    {
         free(wait);
         status = IMG_ERR_SYSTEM_MEMORY_FULL;
     }
@@ -510,8 +504,7 @@ int32_t imgSessionWaitSignalAsync2(uintptr_t sid, uint32_t signalType, int32_t s
 int32_t imgEncoderResetPosition(uintptr_t sid)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     pthread_mutex_lock(&lines->lock);
     sessionAttr(lines->session, ATTR_ENCODER_POSITION)->u = 0;
     pthread_mutex_unlock(&lines->lock);
@@ -523,10 +516,10 @@ int32_t imgEncoderResetPosition(uintptr_t sid)
 int32_t imgSessionSerialWrite(uintptr_t sid, const char *buffer, int32_t *bufSize, int32_t timeout)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     pthread_mutex_lock(&lines->lock);
-    int32_t written = *bufSize < SERIAL_SIZE - lines->serialCount ? *bufSize : SERIAL_SIZE - lines->serialCount;
+    int32_t room = SERIAL_SIZE - lines->serialCount;
+    int32_t written = *bufSize < room ? *bufSize : room;
     memcpy(lines->serial + lines->serialCount, buffer, written);
     lines->serialCount += written;
     int32_t status = written < *bufSize ? IMG_ERR_SERIAL_TIMEOUT : IMG_SUCCESS;
@@ -540,8 +533,7 @@ int32_t imgSessionSerialWrite(uintptr_t sid, const char *buffer, int32_t *bufSiz
 int32_t imgSessionSerialFlush(uintptr_t sid)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     pthread_mutex_lock(&lines->lock);
     lines->serialCount = 0;
     pthread_mutex_unlock(&lines->lock);
@@ -550,16 +542,16 @@ int32_t imgSessionSerialFlush(uintptr_t sid)
 }
 
 /* Waits until needed bytes of the answer are there, then reads as many as buffer takes. */
-static int32_t readSerial(uintptr_t sid, char *buffer, int32_t *bufSize, int32_t timeout, int32_t needed)
+static int32_t readSerial(uintptr_t sid, char *buffer, int32_t *bufSize, int32_t timeout,
+                          int32_t needed)
 {
     Lines *lines = acquireLines(sid);
-    if (!lines)
-        return IMG_ERR_BOARD_CLOSED;
+    if (lines == NULL) return IMG_ERR_BOARD_CLOSED;
     struct timespec deadline;
     deadlineAfter(&deadline, timeout);
     pthread_mutex_lock(&lines->lock);
     while (lines->serialCount < needed && !lines->closed && waitChange(lines, &deadline))
-        ;
+        continue;
     int32_t read = *bufSize < lines->serialCount ? *bufSize : lines->serialCount;
     memcpy(buffer, lines->serial, read);
     memmove(lines->serial, lines->serial + read, lines->serialCount - read);

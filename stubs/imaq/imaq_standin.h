@@ -34,8 +34,10 @@
 #define IMG_ERR_BOARD_NOT_RUNNING       ((int32_t)0xBFF6001E)
 #define IMG_ERR_BOARD_RUNNING           ((int32_t)0xBFF60021)
 #define IMG_ERR_TIMEOUT                 ((int32_t)0xBFF60022)
+#define IMG_ERR_TRIGGER_LOOPBACK        ((int32_t)0xBFF60026)
 #define IMG_ERR_NO_INTERFACE_FOUND      ((int32_t)0xBFF60027)
 #define IMG_ERR_BAD_TRIGGER_ACTION      ((int32_t)0xBFF6002B)
+#define IMG_ERR_PULSE_NO_IDS_AVAILABLE  ((int32_t)0xBFF6003C)
 #define IMG_ERR_BAD_PULSE_ID            ((int32_t)0xBFF6003D)
 #define IMG_ERR_SERIAL_TIMEOUT          ((int32_t)0xBFF6003F)
 #define IMG_ERR_PULSE_NOT_STARTED       ((int32_t)0xBFF60042)
@@ -45,6 +47,7 @@
 #define IMG_ERR_BAD_LUT_TYPE            ((int32_t)0xBFF60052)
 #define IMG_ERR_INVALID_ATTRIBUTE       ((int32_t)0xBFF60056)
 #define IMG_ERR_BAD_BUFFER_LIST         ((int32_t)0xBFF60089)
+#define IMG_ERR_SERIAL_READ_TIMEOUT     ((int32_t)0xBFF60093)
 #define IMG_ERR_BAD_POINTER             ((int32_t)0xBFF6009D)
 #define IMG_ERR_BAD_BUFFER_LIST_INDEX   ((int32_t)0xBFF6009E)
 #define IMG_ERR_BAD_BUFFER_ATTRIBUTE    ((int32_t)0xBFF6009F)
@@ -60,6 +63,7 @@
 #define IMG_ERR_BAD_BITS_PER_PIXEL      ((int32_t)0xBFF600FE)
 #define IMG_ERR_BAD_SIGNAL_TYPE         ((int32_t)0xBFF60112)
 #define IMG_ERR_ROWPIXELS_TOO_SMALL     ((int32_t)0xBFF60117)
+#define IMG_ERR_ROI_WIDTH_NOT_ALIGNED   ((int32_t)0xBFF60119)
 #define IMG_ERR_BAD_CAMERA_ATTRIBUTE_VALUE ((int32_t)0xBFF6013E)
 
 /* Attribute keys are the values of ImaqStandardAttribute: IMG_ATTR_BASE plus an offset. */

@@ -124,15 +124,15 @@ namespace Acquisition.Tests
                     session.SequenceSetupCompleted += Completed;
                     session.Acquisition.AcquireCompleted += Completed;
                     int frame = SnapTests.FrameCount(session);
-                    session.SequenceSetupAsync(buffers, new uint[] { 1, 0 }, "sequence");
+                    session.SequenceSetupAsync(buffers, new uint[] { 2, 0 }, "sequence");
                     WaitFor(1);
-                    SnapTests.AssertPattern(buffers[1].ToPixelArray().U8, 0, 0, frame + 2);
+                    SnapTests.AssertPattern(buffers[1].ToPixelArray().U8, 0, 0, frame + 3);
 
                     session.Acquisition.Configure(buffers);
                     session.Acquisition.AcquireAsync();
                     WaitFor(2);
-                    SnapTests.AssertPattern(buffers[0].ToPixelArray().U8, 0, 0, frame + 4);
-                    SnapTests.AssertPattern(buffers[1].ToPixelArray().U8, 0, 0, frame + 5);
+                    SnapTests.AssertPattern(buffers[0].ToPixelArray().U8, 0, 0, frame + 6);
+                    SnapTests.AssertPattern(buffers[1].ToPixelArray().U8, 0, 0, frame + 7);
                     Assert.Equal(new object[] { session, session.Acquisition }, _senders);
                     Assert.Equal("sequence", _completions[0].UserState);
                 }

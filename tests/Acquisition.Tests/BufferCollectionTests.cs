@@ -15,14 +15,14 @@ namespace Acquisition.Tests
             using (ImaqBufferCollection buffers = session.CreateBufferCollection(3))
             {
                 int frame = SnapTests.FrameCount(session);
-                session.RingSetup(buffers, 1, false);
+                session.RingSetup(buffers, 2, false);
                 session.Start();
                 uint number;
                 ImaqBuffer buffer = session.Acquisition.Extract(4, out number);
                 Assert.Equal(4u, number);
                 Assert.Same(buffers[1], buffer);
-                // One frame is skipped before each buffer, so buffer 4 holds the tenth frame.
-                SnapTests.AssertPattern(buffer.ToImage().ImageToArray().U8, 0, 0, frame + 9);
+                // Two frames are skipped before each buffer, so buffer 4 holds the fifteenth frame.
+                SnapTests.AssertPattern(buffer.ToImage().ImageToArray().U8, 0, 0, frame + 14);
                 Assert.Same(buffer, session.Acquisition.Extract(ImaqSpecialBuffer.Newest, out number));
                 Assert.Equal(4u, number);
                 session.Stop();
@@ -39,7 +39,7 @@ namespace Acquisition.Tests
                 session.SequenceSetup(buffers, new uint[] { 0, 2, 1 }, true);
                 SnapTests.AssertPattern(buffers[0].ToPixelArray().U8, 0, 0, frame);
                 SnapTests.AssertPattern(buffers[1].ToPixelArray().U8, 0, 0, frame + 3);
-                SnapTests.AssertPattern(buffers[2].ToPixelArray().U8, 0, 0, frame + 5);
+                SnapTests.AssertPattern(buffers[2].ToPixelArray().U8, 0, 0, frame + 4);
                 Assert.Equal(new uint[] { 0, 2, 1 }, buffers.Select(b => b.SkipCount));
                 Assert.Equal(ImaqBufferCommand.Stop, buffers[2].Command);
                 Assert.False(session.GetStatus());

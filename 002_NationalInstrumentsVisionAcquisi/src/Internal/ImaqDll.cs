@@ -668,7 +668,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
         public static extern int imgSessionSerialWrite(
             ImaqSessionHandle sid,
             byte[] buffer,
-            out int bufSize,
+            ref int bufSize,
             int timeout);
 
         [global::System.Runtime.InteropServices.DllImport("imaq.dll", EntryPoint = "imgSessionSerialFlush")]
@@ -682,14 +682,14 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
         public static extern int imgSessionSerialRead(
             ImaqSessionHandle sid,
             [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.Out] byte[] buffer,
-            out int bufSize,
+            ref int bufSize,
             int timeout);
 
         [global::System.Runtime.InteropServices.DllImport("imaq.dll", EntryPoint = "imgSessionSerialReadBytes")]
         public static extern int imgSessionSerialReadBytes(
             ImaqSessionHandle sid,
             [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.Out] byte[] buffer,
-            out int bufSize,
+            ref int bufSize,
             int timeout);
 
         /// <summary>

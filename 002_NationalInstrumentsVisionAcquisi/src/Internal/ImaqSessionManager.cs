@@ -1195,9 +1195,8 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
       public static void WriteSerial(ImaqSessionHandle sessionHandle, byte[] buffer, int timeout)
       {
          Int32 bytesWritten = buffer.Length;
-         // bytesWritten is an out argument, so the initial buffer length is not what the driver
-         // receives as the byte count.
-         int result = ImaqDll.imgSessionSerialWrite(sessionHandle, buffer, out bytesWritten, timeout);
+         // bytesWritten goes in as the byte count to send and comes back as the count sent.
+         int result = ImaqDll.imgSessionSerialWrite(sessionHandle, buffer, ref bytesWritten, timeout);
          ExceptionBuilder.CheckErrorAndThrow(result);
       }
 
@@ -1225,7 +1224,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
          // The buffer is sized to the maximum expected byte count; fewer bytes may arrive before
          // the timeout.
          byte[] buffer = new byte[maxExpectedBytes];
-         int result = ImaqDll.imgSessionSerialRead(sessionHandle, buffer, out maxExpectedBytes, timeout);
+         int result = ImaqDll.imgSessionSerialRead(sessionHandle, buffer, ref maxExpectedBytes, timeout);
          ExceptionBuilder.CheckErrorAndThrow(result);
          // Trim the buffer to only contain the data read
          return Utilities.TrimByteArray(buffer);
@@ -1246,7 +1245,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
          // The returned array always has bytesToRead elements, regardless of how many bytes the
          // driver reports.
          byte[] buffer = new byte[bytesToRead];
-         int result = ImaqDll.imgSessionSerialReadBytes(sessionHandle, buffer, out bytesToRead, timeout);
+         int result = ImaqDll.imgSessionSerialReadBytes(sessionHandle, buffer, ref bytesToRead, timeout);
          ExceptionBuilder.CheckErrorAndThrow(result);
          return buffer;
       }
