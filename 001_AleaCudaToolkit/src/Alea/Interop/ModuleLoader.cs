@@ -24,12 +24,25 @@ namespace Alea.Interop
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T LoadAsDelegate<T>(string module, string entry) where T : Delegate
         {
-            var folder = Path.GetDirectoryName(Assembly.GetCallingAssembly().Location);
-            var handle = Load(module, folder);
+            var name = Resolve(module);
+            IntPtr handle;
+            lock (Libraries)
+            {
+                if (!Libraries.TryGetValue(name, out handle))
+                {
+                    // The calling assembly is looked up only for the first load of each file.
+                    var folder = Path.GetDirectoryName(Assembly.GetCallingAssembly().Location);
+                    if (string.IsNullOrEmpty(folder) || !NativeLibrary.TryLoad(Path.Combine(folder, name), out handle))
+                    {
+                        handle = NativeLibrary.Load(name);
+                    }
+                    Libraries[name] = handle;
+                }
+            }
             return Marshal.GetDelegateForFunctionPointer<T>(NativeLibrary.GetExport(handle, entry));
         }
 
-        private static IntPtr Load(string module, string folder)
+        private static string Resolve(string module)
         {
             List<ModuleResolverMapping> mappings;
             lock (CudaToolkitUtility.Modules)
@@ -44,20 +57,7 @@ namespace Alea.Interop
             {
                 throw new DllNotFoundException($"Module '{module}' has no library for {platform} {architecture}.");
             }
-            lock (Libraries)
-            {
-                IntPtr handle;
-                if (!Libraries.TryGetValue(mapping.Name, out handle))
-                {
-                    var local = string.IsNullOrEmpty(folder) ? null : Path.Combine(folder, mapping.Name);
-                    if (local == null || !NativeLibrary.TryLoad(local, out handle))
-                    {
-                        handle = NativeLibrary.Load(mapping.Name);
-                    }
-                    Libraries[mapping.Name] = handle;
-                }
-                return handle;
-            }
+            return mapping.Name;
         }
     }
 }
