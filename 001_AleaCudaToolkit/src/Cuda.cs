@@ -644,9 +644,9 @@ namespace Alea.CudaToolkit
         /// <param name="error"></param>
         public static string cudaGetErrorName(cudaError error)
         {
-            // The native return is a C string owned by the runtime. The delegate's string return
-            // type has the marshaller convert it to a managed string.
-            return ModuleLoader.LoadAsDelegate<cudaGetErrorNameDelegate>("cudart", "cudaGetErrorName")(error);
+            // The native return is a C string owned by the runtime; it is copied, never freed.
+            return Marshal.PtrToStringAnsi(
+                ModuleLoader.LoadAsDelegate<cudaGetErrorNameDelegate>("cudart", "cudaGetErrorName")(error));
         }
 
         /// <summary>
@@ -655,7 +655,8 @@ namespace Alea.CudaToolkit
         /// <param name="error"></param>
         public static string cudaGetErrorString(cudaError error)
         {
-            return ModuleLoader.LoadAsDelegate<cudaGetErrorStringDelegate>("cudart", "cudaGetErrorString")(error);
+            return Marshal.PtrToStringAnsi(
+                ModuleLoader.LoadAsDelegate<cudaGetErrorStringDelegate>("cudart", "cudaGetErrorString")(error));
         }
 
         /// <summary>
@@ -2589,12 +2590,16 @@ namespace Alea.CudaToolkit
         }
 
         /// <summary>
-        /// The delegate declares pStr as string[], so the marshaller decides how the native const
-        /// char** is mapped through it.
+        /// The native call hands back a pointer to its own constant name, which is stored in
+        /// pStr[0].
         /// </summary>
         public static cudaError_enum cuGetErrorName(cudaError_enum error, string[] pStr)
         {
-            return ModuleLoader.LoadAsDelegate<cuGetErrorNameDelegate>("nvcuda", "cuGetErrorName")(error, pStr);
+            IntPtr text;
+            var result =
+                ModuleLoader.LoadAsDelegate<cuGetErrorNameDelegate>("nvcuda", "cuGetErrorName")(error, out text);
+            pStr[0] = Marshal.PtrToStringAnsi(text);
+            return result;
         }
 
         /// <summary>
@@ -4325,7 +4330,7 @@ namespace Alea.CudaToolkit
 
         private unsafe delegate cudaError_enum cuFuncSetSharedSizeDelegate(CUfunc_st* hfunc, uint bytes);
 
-        private delegate cudaError_enum cuGetErrorNameDelegate(cudaError_enum error, string[] pStr);
+        private delegate cudaError_enum cuGetErrorNameDelegate(cudaError_enum error, out IntPtr pStr);
 
         private delegate cudaError_enum cuGetErrorStringDelegate(cudaError_enum error, out IntPtr pStr);
 
@@ -4844,11 +4849,11 @@ namespace Alea.CudaToolkit
         private unsafe delegate cudaError cudaGetDevicePropertiesDelegate(cudaDeviceProp* prop, int device);
 
         /// <summary>
-        /// The native const char* return is converted to a managed string by the marshaller.
+        /// The native const char* return points at the runtime's own text, so it is taken as a pointer.
         /// </summary>
-        private delegate string cudaGetErrorNameDelegate(cudaError error);
+        private delegate IntPtr cudaGetErrorNameDelegate(cudaError error);
 
-        private delegate string cudaGetErrorStringDelegate(cudaError error);
+        private delegate IntPtr cudaGetErrorStringDelegate(cudaError error);
 
         private unsafe delegate cudaError cudaGetExportTableDelegate(IntPtr ppExportTable, CUuuid_st* pExportTableId);
 

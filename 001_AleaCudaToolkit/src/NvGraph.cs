@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using Alea.Interop;
 
 namespace Alea.CudaToolkit
@@ -13,10 +14,10 @@ namespace Alea.CudaToolkit
         #region Delegates
 
         /// <summary>
-        /// Declared as returning string, so the marshaller converts the native character pointer
-        /// into a managed string on return.
+        /// Declared as returning a pointer: the native text belongs to the library, so the wrapper
+        /// copies it into a managed string and never frees it.
         /// </summary>
-        private delegate string nvgraphStatusGetStringDelegate(nvgraphStatus_t status);
+        private delegate IntPtr nvgraphStatusGetStringDelegate(nvgraphStatus_t status);
 
         /// <summary>
         /// The context handle is passed by address so the native side can write the new handle
@@ -115,7 +116,8 @@ namespace Alea.CudaToolkit
         /// </summary>
         public static string nvgraphStatusGetString(nvgraphStatus_t status)
         {
-            return ModuleLoader.LoadAsDelegate<nvgraphStatusGetStringDelegate>("nvgraph", "nvgraphStatusGetString")(status);
+            return Marshal.PtrToStringAnsi(
+                ModuleLoader.LoadAsDelegate<nvgraphStatusGetStringDelegate>("nvgraph", "nvgraphStatusGetString")(status));
         }
 
         /// <summary>

@@ -73,15 +73,20 @@ int cublasSaxpy_v2(struct context *handle, int n, const float *alpha, const floa
     return STATUS_SUCCESS;
 }
 
-int cublasSdot_v2(struct context *handle, int n, const float *x, int incx, const float *y, int incy, float *result)
-{
-    if (!handle)
-        return STATUS_NOT_INITIALIZED;
-    *result = 0;
-    for (int i = 0; i < n; i++)
-        *result += x[i * incx] * y[i * incy];
-    return STATUS_SUCCESS;
-}
+/* result = the sum of x[i*incx] * y[i*incy] over n elements. */
+#define DOT(name, T)                                                                                    \
+    int name(struct context *handle, int n, const T *x, int incx, const T *y, int incy, T *result)      \
+    {                                                                                                   \
+        if (!handle)                                                                                    \
+            return STATUS_NOT_INITIALIZED;                                                              \
+        *result = 0;                                                                                    \
+        for (int i = 0; i < n; i++)                                                                     \
+            *result += x[i * incx] * y[i * incy];                                                       \
+        return STATUS_SUCCESS;                                                                          \
+    }
+
+DOT(cublasSdot_v2, float)
+DOT(cublasDdot_v2, double)
 
 /* C = alpha*op(A)*op(B) + beta*C with op(A) m x k and op(B) k x n; any operation other than
    CUBLAS_OP_N (0) transposes. C is not read when beta is 0. */
@@ -147,5 +152,14 @@ int cublasXtSgemm(struct context *handle, int transa, int transb, size_t m, size
     if (!handle)
         return STATUS_NOT_INITIALIZED;
     sgemm(transa, transb, m, n, k, alpha, A, lda, B, ldb, beta, C, ldc);
+    return STATUS_SUCCESS;
+}
+
+int cublasXtDgemm(struct context *handle, int transa, int transb, size_t m, size_t n, size_t k, const double *alpha,
+                  const double *A, size_t lda, const double *B, size_t ldb, const double *beta, double *C, size_t ldc)
+{
+    if (!handle)
+        return STATUS_NOT_INITIALIZED;
+    dgemm(transa, transb, m, n, k, alpha, A, lda, B, ldb, beta, C, ldc);
     return STATUS_SUCCESS;
 }

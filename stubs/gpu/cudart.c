@@ -219,7 +219,7 @@ int cudaGetLastError(void)
     return error;
 }
 
-/* Name and text of each status this library returns; the caller's marshaller frees the copy. */
+/* Name and text of each status this library returns; the caller reads them and never frees them. */
 static const struct { int error; const char *name, *text; } texts[] = {
     { cudaSuccess, "cudaSuccess", "no error" },
     { cudaErrorMemoryAllocation, "cudaErrorMemoryAllocation", "out of memory" },
@@ -227,23 +227,23 @@ static const struct { int error; const char *name, *text; } texts[] = {
     { cudaErrorInvalidDevicePointer, "cudaErrorInvalidDevicePointer", "invalid device pointer" }
 };
 
-static char *text(int error, int name)
+static const char *text(int error, int name)
 {
     size_t i;
     for (i = 0; i < sizeof texts / sizeof texts[0]; i++)
     {
         if (texts[i].error == error)
-            return strdup(name ? texts[i].name : texts[i].text);
+            return name ? texts[i].name : texts[i].text;
     }
-    return strdup(name ? "cudaErrorUnknown" : "unrecognized error code");
+    return name ? "cudaErrorUnknown" : "unrecognized error code";
 }
 
-char *cudaGetErrorName(int error)
+const char *cudaGetErrorName(int error)
 {
     return text(error, 1);
 }
 
-char *cudaGetErrorString(int error)
+const char *cudaGetErrorString(int error)
 {
     return text(error, 0);
 }

@@ -37,13 +37,17 @@ int cusolverDnDestroy(cusolverContext *handle)
 int cusolverSpDestroy(cusolverContext *handle) { return cusolverDnDestroy(handle); }
 
 /* getrf factors in place and needs no workspace. */
-int cusolverDnSgetrf_bufferSize(cusolverContext *handle, int m, int n, float *A, int lda, int *Lwork)
-{
-    if (m < 0 || n < 0 || lda < (m > 1 ? m : 1))
-        return CUSOLVER_STATUS_INVALID_VALUE;
-    *Lwork = 0;
-    return CUSOLVER_STATUS_SUCCESS;
-}
+#define GETRF_BUFFERSIZE(name, T)                                                   \
+    int name(cusolverContext *handle, int m, int n, T *A, int lda, int *Lwork)       \
+    {                                                                               \
+        if (m < 0 || n < 0 || lda < (m > 1 ? m : 1))                                \
+            return CUSOLVER_STATUS_INVALID_VALUE;                                   \
+        *Lwork = 0;                                                                 \
+        return CUSOLVER_STATUS_SUCCESS;                                             \
+    }
+
+GETRF_BUFFERSIZE(cusolverDnSgetrf_bufferSize, float)
+GETRF_BUFFERSIZE(cusolverDnDgetrf_bufferSize, double)
 
 #define AT(i, j) A[(i) + (size_t)(j) * lda]
 

@@ -62,10 +62,20 @@ int cusparseSetMatType(cusparseMatDescr *descrA, int type)
     return CUSPARSE_STATUS_SUCCESS;
 }
 
+int cusparseGetMatType(const cusparseMatDescr *descrA)
+{
+    return descrA->type;
+}
+
 int cusparseSetMatIndexBase(cusparseMatDescr *descrA, int base)
 {
     descrA->base = base;
     return CUSPARSE_STATUS_SUCCESS;
+}
+
+int cusparseGetMatIndexBase(const cusparseMatDescr *descrA)
+{
+    return descrA->base;
 }
 
 /* y = alpha * op(A) * x + beta * y for the m by n CSR matrix A. Without a transpose y has m

@@ -144,6 +144,20 @@ int cuMemFree_v2(uint64_t dptr)
     return CUDA_SUCCESS;
 }
 
+/* pStr receives a constant name that the caller reads but does not free. */
+int cuGetErrorName(int error, const char **pStr)
+{
+    switch (error)
+    {
+    case CUDA_SUCCESS: *pStr = "CUDA_SUCCESS"; break;
+    case CUDA_ERROR_INVALID_VALUE: *pStr = "CUDA_ERROR_INVALID_VALUE"; break;
+    case CUDA_ERROR_OUT_OF_MEMORY: *pStr = "CUDA_ERROR_OUT_OF_MEMORY"; break;
+    case CUDA_ERROR_INVALID_DEVICE: *pStr = "CUDA_ERROR_INVALID_DEVICE"; break;
+    default: *pStr = NULL; return CUDA_ERROR_INVALID_VALUE;
+    }
+    return CUDA_SUCCESS;
+}
+
 /* pStr receives a constant text that the caller reads but does not free. */
 int cuGetErrorString(int error, const char **pStr)
 {

@@ -27,10 +27,10 @@ static const char *names[] = {
     "NVGRAPH_STATUS_NOT_CONVERGED", "NVGRAPH_STATUS_GRAPH_TYPE_NOT_SUPPORTED"
 };
 
-/* The managed caller frees the returned text, so it is a fresh copy. */
-char *nvgraphStatusGetString(int status)
+/* The returned text is constant; the caller reads it and never frees it. */
+const char *nvgraphStatusGetString(int status)
 {
-    return strdup(status >= 0 && status <= 10 ? names[status] : "unknown status");
+    return (status >= 0 && status <= 10 ? names[status] : "unknown status");
 }
 
 int nvgraphCreate(void **handle)
@@ -101,6 +101,12 @@ int nvgraphAllocateEdgeData(void *handle, Graph *g, size_t numsets, int *settype
 int nvgraphSetEdgeData(void *handle, Graph *g, void *edgeData, size_t setnum)
 {
     memcpy(g->edge[setnum].data, edgeData, g->t.nedges * width(&g->edge[setnum]));
+    return NVGRAPH_STATUS_SUCCESS;
+}
+
+int nvgraphSetVertexData(void *handle, Graph *g, void *vertexData, size_t setnum)
+{
+    memcpy(g->vertex[setnum].data, vertexData, g->t.nvertices * width(&g->vertex[setnum]));
     return NVGRAPH_STATUS_SUCCESS;
 }
 

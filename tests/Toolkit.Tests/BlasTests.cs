@@ -56,13 +56,17 @@ namespace Toolkit.Tests
             var a = new double[] { 1, 4, 2, 5, 3, 6 };
             var b = new double[] { 1, 0, 0, 1, 1, 0 };
             var c = new double[] { double.NaN, double.NaN, double.NaN, double.NaN };
-            double alpha = 1, beta = 0;
+            double alpha = 1, beta = 0, dot;
             cublasContext* handle;
             CuBlas.cublasCreate_v2(&handle);
             fixed (double* pa = a, pb = b, pc = c)
+            {
                 Assert.Equal(cublasStatus_t.CUBLAS_STATUS_SUCCESS, CuBlas.cublasDgemm_v2(handle, cublasOperation_t.CUBLAS_OP_N, cublasOperation_t.CUBLAS_OP_T, 2, 2, 3, &alpha, pa, 2, pb, 2, &beta, pc, 2));
+                Assert.Equal(cublasStatus_t.CUBLAS_STATUS_SUCCESS, CuBlas.cublasDdot_v2(handle, 2, pc, 2, pc + 1, 2, &dot));
+            }
             CuBlas.cublasDestroy_v2(handle);
             Assert.Equal(new double[] { 4, 10, 2, 5 }, c);
+            Assert.Equal(4 * 10 + 2 * 5, dot);
         }
 
         [Fact]

@@ -46,10 +46,13 @@ namespace Toolkit.Tests
         {
             int device;
             var text = new StringBuilder();
+            var name = new string[1];
             var error = Cuda.cuDeviceGet(&device, 1);
             Ok(Cuda.cuGetErrorString(error, text));
+            Ok(Cuda.cuGetErrorName(error, name));
             Assert.Equal(cudaError_enum.CUDA_ERROR_INVALID_DEVICE, error);
             Assert.Equal("invalid device ordinal", text.ToString());
+            Assert.Equal("CUDA_ERROR_INVALID_DEVICE", name[0]);
         }
 
         private static void Ok(cudaError_enum error)

@@ -31,6 +31,7 @@ namespace Toolkit.Tests
                     CuSolver.cusolverDnSgetrf(handle, 3, 3, sa, 3, work, ipiv, &info);
                 }
                 CuSolver.cusolverDnSgetrs(handle, cublasOperation_t.CUBLAS_OP_N, 3, 1, sa, 3, ipiv, sb, 3, &info);
+                Assert.Equal(cusolverStatus_t.CUSOLVER_STATUS_SUCCESS, CuSolver.cusolverDnDgetrf_bufferSize(handle, 3, 3, da, 3, &lwork));
                 CuSolver.cusolverDnDgetrf(handle, 3, 3, da, 3, null, ipiv, &info);
                 CuSolver.cusolverDnDgetrs(handle, cublasOperation_t.CUBLAS_OP_N, 3, 1, da, 3, ipiv, db, 3, &info);
                 CuSolver.cusolverDnDgetrs(handle, cublasOperation_t.CUBLAS_OP_T, 3, 1, da, 3, ipiv, tb, 3, &info);

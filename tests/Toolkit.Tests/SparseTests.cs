@@ -40,6 +40,7 @@ namespace Toolkit.Tests
                 Assert.Equal(cusparseStatus_t.CUSPARSE_STATUS_SUCCESS, CuSparse.cusparseScsrmv(handle, cusparseOperation_t.CUSPARSE_OPERATION_NON_TRANSPOSE, 2, 3, 3, &alpha, descr, values, rows, columns, x, &beta, py));
             }
             Assert.True(version > 0);
+            Assert.Equal(cusparseMatrixType_t.CUSPARSE_MATRIX_TYPE_GENERAL, CuSparse.cusparseGetMatType(descr));
             Assert.Equal(new float[] { 15, 13 }, y);
         }
 
@@ -54,6 +55,7 @@ namespace Toolkit.Tests
             {
                 CuSparse.cusparseDcsrmv(handle, cusparseOperation_t.CUSPARSE_OPERATION_TRANSPOSE, 2, 3, 3, &alpha, descr, values, rows, columns, x, &beta, py);
             }
+            Assert.Equal(cusparseIndexBase_t.CUSPARSE_INDEX_BASE_ONE, CuSparse.cusparseGetMatIndexBase(descr));
             Assert.Equal(new double[] { 1, 6, 2 }, y);
         }
 
