@@ -144,30 +144,36 @@ int cuMemFree_v2(uint64_t dptr)
     return CUDA_SUCCESS;
 }
 
-/* pStr receives a constant name that the caller reads but does not free. */
-int cuGetErrorName(int error, const char **pStr)
+/* Name and text of each status this library returns; the caller reads them and never frees them. */
+static const struct { int error; const char *name, *text; } texts[] = {
+    { CUDA_SUCCESS, "CUDA_SUCCESS", "no error" },
+    { CUDA_ERROR_INVALID_VALUE, "CUDA_ERROR_INVALID_VALUE", "invalid argument" },
+    { CUDA_ERROR_OUT_OF_MEMORY, "CUDA_ERROR_OUT_OF_MEMORY", "out of memory" },
+    { CUDA_ERROR_INVALID_DEVICE, "CUDA_ERROR_INVALID_DEVICE", "invalid device ordinal" }
+};
+
+/* pStr receives the constant name or text of error; an unknown code gives NULL. */
+static int text(int error, int name, const char **pStr)
 {
-    switch (error)
+    size_t i;
+    for (i = 0; i < sizeof texts / sizeof texts[0]; i++)
     {
-    case CUDA_SUCCESS: *pStr = "CUDA_SUCCESS"; break;
-    case CUDA_ERROR_INVALID_VALUE: *pStr = "CUDA_ERROR_INVALID_VALUE"; break;
-    case CUDA_ERROR_OUT_OF_MEMORY: *pStr = "CUDA_ERROR_OUT_OF_MEMORY"; break;
-    case CUDA_ERROR_INVALID_DEVICE: *pStr = "CUDA_ERROR_INVALID_DEVICE"; break;
-    default: *pStr = NULL; return CUDA_ERROR_INVALID_VALUE;
+        if (texts[i].error == error)
+        {
+            *pStr = name ? texts[i].name : texts[i].text;
+            return CUDA_SUCCESS;
+        }
     }
-    return CUDA_SUCCESS;
+    *pStr = NULL;
+    return CUDA_ERROR_INVALID_VALUE;
 }
 
-/* pStr receives a constant text that the caller reads but does not free. */
+int cuGetErrorName(int error, const char **pStr)
+{
+    return text(error, 1, pStr);
+}
+
 int cuGetErrorString(int error, const char **pStr)
 {
-    switch (error)
-    {
-    case CUDA_SUCCESS: *pStr = "no error"; break;
-    case CUDA_ERROR_INVALID_VALUE: *pStr = "invalid argument"; break;
-    case CUDA_ERROR_OUT_OF_MEMORY: *pStr = "out of memory"; break;
-    case CUDA_ERROR_INVALID_DEVICE: *pStr = "invalid device ordinal"; break;
-    default: *pStr = NULL; return CUDA_ERROR_INVALID_VALUE;
-    }
-    return CUDA_SUCCESS;
+    return text(error, 0, pStr);
 }

@@ -30,7 +30,7 @@ static const char *names[] = {
 /* The returned text is constant; the caller reads it and never frees it. */
 const char *nvgraphStatusGetString(int status)
 {
-    return (status >= 0 && status <= 10 ? names[status] : "unknown status");
+    return status >= 0 && status <= 10 ? names[status] : "unknown status";
 }
 
 int nvgraphCreate(void **handle)
