@@ -107,6 +107,12 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
             info.AddValue(ErrorKey, _error);
         }
 
+        [SecurityPermission(SecurityAction.Demand, SerializationFormatter = true)]
+        void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            GetObjectData(info, context);
+        }
+
         #endregion
 
         /// <summary>
