@@ -941,7 +941,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
             ValidateSessionHandle();
             if (roi == null) throw Restricted.ExceptionBuilderBase.ArgumentNull("roi"); //$NON-NLS-1$
 
-            image = Internal.Utilities.CreateImage(image, Height, Width, ImageType);
+            image = Internal.Utilities.CreateImage(image, roi, ImageType);
             Internal.ImaqSessionManager.GrabArea(_sessionHandle, image, roi, waitForNextBuffer);
             return image;
         }
@@ -949,10 +949,10 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
         public PixelValue2D GrabArea(PixelValue2D pixelArray, RectangleContour roi, bool waitForNextBuffer)
         {
             ValidateSessionHandle();
-            ValidatePixelArray(pixelArray);
             if (roi == null) throw Restricted.ExceptionBuilderBase.ArgumentNull("roi"); //$NON-NLS-1$
+            ValidatePixelArray(pixelArray, roi);
 
-            pixelArray = Internal.Utilities.CreatePixelArray(pixelArray, Height, Width, ImageType);
+            pixelArray = Internal.Utilities.CreatePixelArray(pixelArray, roi, ImageType);
             Internal.ImaqSessionManager.GrabArea(_sessionHandle, pixelArray, roi, waitForNextBuffer);
 
             return pixelArray;

@@ -23,8 +23,9 @@ namespace Acquisition.Tests
                     session.GrabArea(image, new RectangleContour(10, 20, 30, 40), true);
                     byte[,] area = image.ImageToArray().U8;
                     Assert.Equal((byte)(10 + 60 + frame + 3), area[0, 0]);
-                    Assert.Equal(0, area[40, 30]);
+                    Assert.Equal(new[] { 40, 30 }, new[] { area.GetLength(0), area.GetLength(1) });
                 }
+                SnapTests.AssertPattern(session.GrabArea(new PixelValue2D(new byte[40, 30]), new RectangleContour(10, 20, 30, 40), true).U8, 10, 20, frame + 4);
             }
         }
 
