@@ -62,7 +62,7 @@ int32_t imaqGetLastError(void)
     return lastError;
 }
 
-/* The caller frees the text. */
+/* The caller frees the text with imaqDispose. */
 char *imaqGetErrorText(int32_t errorCode)
 {
     char text[64];
@@ -70,4 +70,11 @@ char *imaqGetErrorText(int32_t errorCode)
     if (errorCode == ERR_NULL_IMAGE) return strdup("The image is not valid.");
     snprintf(text, sizeof text, "Unknown error 0x%08X.", (unsigned)errorCode);
     return strdup(text);
+}
+
+/* Frees what a call handed to the caller. */
+int32_t imaqDispose(void *object)
+{
+    free(object);
+    return 1;
 }

@@ -27,10 +27,30 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
         public static extern int imaqGetLastError();
 
         /// <summary>
-        /// The string return is marshaled from a native char pointer, and the marshaler frees that
-        /// pointer with CoTaskMemFree after copying.
+        /// The string return is copied from a native char pointer, and that pointer is then
+        /// released with the library's own imaqDispose.
         /// </summary>
+        public static string imaqGetErrorText(int errorCode)
+        {
+            global::System.IntPtr text = imaqGetErrorTextNative(errorCode);
+            if (text == global::System.IntPtr.Zero)
+            {
+                return null;
+            }
+            try
+            {
+                return global::System.Runtime.InteropServices.Marshal.PtrToStringAnsi(text);
+            }
+            finally
+            {
+                imaqDispose(text);
+            }
+        }
+
         [global::System.Runtime.InteropServices.DllImport("NiVision.dll", EntryPoint = "imaqGetErrorText")]
-        public static extern string imaqGetErrorText(int errorCode);
+        private static extern global::System.IntPtr imaqGetErrorTextNative(int errorCode);
+
+        [global::System.Runtime.InteropServices.DllImport("NiVision.dll", EntryPoint = "imaqDispose")]
+        private static extern int imaqDispose(global::System.IntPtr obj);
     }
 }
