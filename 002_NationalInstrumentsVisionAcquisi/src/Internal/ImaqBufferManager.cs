@@ -32,7 +32,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
       {
          // The buffers themselves are not freed: each belongs to its ImaqBuffer, which releases
          // it on Dispose.
-         int result = ImaqDll.imgDisposeBufList(bufferListHandle, 0);
+         int result = ImaqDll.imgDisposeBufList(bufferListHandle, DriverConstants.False);
          ExceptionBuilder.CheckErrorAndThrow(result);
       }
 

@@ -57,7 +57,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
       {
          // Every wrapper in this class follows the same rule: a nonzero driver status becomes an
          // exception through ExceptionBuilder, so callers never see raw status codes.
-         int result = ImaqDll.imgClose(interfaceHandle, 1);
+         int result = ImaqDll.imgClose(interfaceHandle, DriverConstants.True);
          ExceptionBuilder.CheckErrorAndThrow(result);
       }
       #endregion
@@ -69,7 +69,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
       /// <param name="sessionHandle">Session handle.</param>
       public static void CloseSession(ImaqSessionHandle sessionHandle)
       {
-         int result = ImaqDll.imgClose(sessionHandle, 1);
+         int result = ImaqDll.imgClose(sessionHandle, DriverConstants.True);
          ExceptionBuilder.CheckErrorAndThrow(result);
       }
       #endregion
@@ -102,7 +102,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq.Internal
          {
             // A fresh, zero-filled 512-byte buffer is used per index, so a shorter name never
             // carries bytes left over from a longer one.
-            byte[] interfaceName = new byte[512];
+            byte[] interfaceName = new byte[DriverConstants.MaxStringLength];
             error = ImaqDll.imgInterfaceQueryNames((uint)i, interfaceName);
             if (error == 0)
                interfaceNames.Add(Utilities.ByteArrayToString(interfaceName));
