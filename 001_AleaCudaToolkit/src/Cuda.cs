@@ -353,12 +353,12 @@ namespace Alea.CudaToolkit
         }
 
         /// <summary>
-        /// Parameterless overload that returns one 16-bit signed-integer channel. It is resolved
-        /// separately from the five-argument cudaCreateChannelDesc that it calls.
+        /// Parameterless overload that returns the generic descriptor: no channels, of no kind. It is
+        /// resolved separately from the five-argument cudaCreateChannelDesc that it calls.
         /// </summary>
         public static cudaChannelFormatDesc cudaCreateChannelDesc()
         {
-            return cudaCreateChannelDesc(16, 0, 0, 0, cudaChannelFormatKind.cudaChannelFormatKindSigned);
+            return cudaCreateChannelDesc(0, 0, 0, 0, cudaChannelFormatKind.cudaChannelFormatKindNone);
         }
 
         #endregion
@@ -490,7 +490,7 @@ namespace Alea.CudaToolkit
         /// <param name="len">Maximum length of string used to store the device name</param>
         /// <param name="device">Device to get identifier string for</param>
         /// <returns></returns>
-        public static cudaError cudaDeviceGetPCIBusId(string pciBusId, int len, int device)
+        public static cudaError cudaDeviceGetPCIBusId(StringBuilder pciBusId, int len, int device)
         {
             return
                 ModuleLoader.LoadAsDelegate<cudaDeviceGetPCIBusIdDelegate>(
@@ -3025,7 +3025,7 @@ namespace Alea.CudaToolkit
                     pciBusId);
         }
 
-        public static cudaError_enum cuDeviceGetPCIBusId(string pciBusId, int len, int dev)
+        public static cudaError_enum cuDeviceGetPCIBusId(StringBuilder pciBusId, int len, int dev)
         {
             return
                 ModuleLoader.LoadAsDelegate<cuDeviceGetPCIBusIdDelegate>("nvcuda", "cuDeviceGetPCIBusId")(pciBusId,
@@ -4286,7 +4286,7 @@ namespace Alea.CudaToolkit
         private unsafe delegate cudaError_enum cuDeviceGetP2PAttributeDelegate(int* value,
             CUdevice_P2PAttribute_enum attrib, int srcDevice, int dstDevice);
 
-        private delegate cudaError_enum cuDeviceGetPCIBusIdDelegate(string pciBusId, int len, int dev);
+        private delegate cudaError_enum cuDeviceGetPCIBusIdDelegate(StringBuilder pciBusId, int len, int dev);
 
         private unsafe delegate cudaError_enum cuDeviceGetPropertiesDelegate(CUdevprop_st* prop, int dev);
 
@@ -4791,7 +4791,7 @@ namespace Alea.CudaToolkit
         private unsafe delegate cudaError cudaDeviceGetP2PAttributeDelegate(int* value, cudaDeviceP2PAttr attr,
             int srcDevice, int dstDevice);
 
-        private delegate cudaError cudaDeviceGetPCIBusIdDelegate(string pciBusId, int len, int device);
+        private delegate cudaError cudaDeviceGetPCIBusIdDelegate(StringBuilder pciBusId, int len, int device);
 
         private unsafe delegate cudaError cudaDeviceGetSharedMemConfigDelegate(cudaSharedMemConfig* pConfig);
 

@@ -290,21 +290,20 @@ namespace Alea.CudaToolkit
 
 
     /// <summary>
-    /// Opaque 64-element buffer passed between processes as is. A C# char is two bytes, so this
-    /// field takes 128 bytes, not 64; the size and layout must not be altered while native code
-    /// reads it.
+    /// Opaque 64-byte buffer passed between processes as is; the size and layout must not be
+    /// altered while native code reads it.
     /// </summary>
     public struct CUipcMemHandle_st
     {
-        public unsafe fixed char reserved[64];
+        public unsafe fixed sbyte reserved[64];
     }
     /// <summary>
-    /// Same opaque 64-element reserved layout as the memory handle, used to share an event between
+    /// Same opaque 64-byte reserved layout as the memory handle, used to share an event between
     /// processes.
     /// </summary>
     public struct CUipcEventHandle_st
     {
-        public unsafe fixed char reserved[64];
+        public unsafe fixed sbyte reserved[64];
     }
 
     public enum CUjit_cacheMode_enum

@@ -2,6 +2,7 @@
    the one device is the host, a device pointer is a malloc pointer and every copy is memcpy
    whatever its kind. Status values are those of cudaError in cuda_runtime_types.cs. */
 #include <pthread.h>
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
@@ -89,6 +90,24 @@ int cudaGetDeviceProperties(cudaDeviceProp *prop, int device)
     prop->major = 6;
     prop->minor = 1;
     prop->multiProcessorCount = (int)sysconf(_SC_NPROCESSORS_ONLN);
+    return cudaSuccess;
+}
+
+/* A channel format descriptor in the layout of cudaChannelFormatDesc: four bit widths and a kind. */
+typedef struct { int x, y, z, w, f; } cudaChannelFormatDesc;
+
+cudaChannelFormatDesc cudaCreateChannelDesc(int x, int y, int z, int w, int f)
+{
+    cudaChannelFormatDesc desc = { x, y, z, w, f };
+    return desc;
+}
+
+/* The bus id as domain:bus:device.function; the one device sits at domain 0, bus 0, device 0. */
+int cudaDeviceGetPCIBusId(char *pciBusId, int len, int device)
+{
+    if (device != 0)
+        return fail(cudaErrorInvalidDevice);
+    snprintf(pciBusId, len, "%04x:%02x:%02x.%x", 0, 0, 0, 0);
     return cudaSuccess;
 }
 

@@ -15,14 +15,17 @@ namespace Toolkit.Tests
             CUctx_st* context;
             CUctx_st* current;
             var name = new StringBuilder(64);
+            var busId = new StringBuilder(13);
             var values = new uint[] { 1, 2, 3, 4, 5, 6 };
             Ok(Cuda.cuInit(0));
             Ok(Cuda.cuDeviceGet(&device, 0));
             Ok(Cuda.cuDeviceGetName(name, name.Capacity, device));
+            Ok(Cuda.cuDeviceGetPCIBusId(busId, busId.Capacity, device));
             Ok(Cuda.cuDeviceTotalMem_v2(&total, device));
             var attribute = CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_CAPABILITY_MAJOR;
             Ok(Cuda.cuDeviceGetAttribute(&major, attribute, device));
             Assert.Equal("Host memory stand-in device", name.ToString());
+            Assert.Equal("0000:00:00.0", busId.ToString());
             Assert.True(total > 0);
             Assert.Equal(6, major);
             Ok(Cuda.cuCtxCreate_v2(&context, 0, device));

@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using Alea.CudaToolkit;
 using Xunit;
 
@@ -11,15 +12,26 @@ namespace Toolkit.Tests
         {
             int count, device;
             cudaDeviceProp prop;
+            var busId = new StringBuilder(13);
             Ok(Cuda.cudaGetDeviceCount(&count));
             Ok(Cuda.cudaSetDevice(0));
             Ok(Cuda.cudaGetDevice(&device));
             Ok(Cuda.cudaGetDeviceProperties(&prop, device));
+            Ok(Cuda.cudaDeviceGetPCIBusId(busId, busId.Capacity, device));
             Assert.Equal(1, count);
             Assert.Equal("Host memory stand-in device", new string(prop.name));
             Assert.True(prop.totalGlobalMem > 0);
             Assert.Equal((6, 1), (prop.major, prop.minor));
             Assert.True(prop.multiProcessorCount > 0);
+            Assert.Equal("0000:00:00.0", busId.ToString());
+        }
+
+        [Fact]
+        public void ChannelDescriptorWithoutATypeIsTheGenericOne()
+        {
+            var desc = Cuda.cudaCreateChannelDesc();
+            Assert.Equal((0, 0, 0, 0), (desc.x, desc.y, desc.z, desc.w));
+            Assert.Equal(cudaChannelFormatKind.cudaChannelFormatKindNone, desc.f);
         }
 
         [Fact]

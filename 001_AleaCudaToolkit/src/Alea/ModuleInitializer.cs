@@ -128,10 +128,10 @@ namespace Alea
                     {
                         new ModuleResolverMapping { Architecture = ProcessorArchitecture.x86,   Platform = Platform.Windows, Name = "nvcuda.dll"           },
                         new ModuleResolverMapping { Architecture = ProcessorArchitecture.x64,   Platform = Platform.Windows, Name = "nvcuda.dll"           },
-                        new ModuleResolverMapping { Architecture = ProcessorArchitecture.x86,   Platform = Platform.Linux,   Name = "libnvcuda.so"         },
-                        new ModuleResolverMapping { Architecture = ProcessorArchitecture.x64,   Platform = Platform.Linux,   Name = "libnvcuda.so"         },
-                        new ModuleResolverMapping { Architecture = ProcessorArchitecture.x86,   Platform = Platform.MacOSX,  Name = "libnvcuda.dylib"      },
-                        new ModuleResolverMapping { Architecture = ProcessorArchitecture.x64,   Platform = Platform.MacOSX,  Name = "libnvcuda.dylib"      }
+                        new ModuleResolverMapping { Architecture = ProcessorArchitecture.x86,   Platform = Platform.Linux,   Name = "libcuda.so"           },
+                        new ModuleResolverMapping { Architecture = ProcessorArchitecture.x64,   Platform = Platform.Linux,   Name = "libcuda.so"           },
+                        new ModuleResolverMapping { Architecture = ProcessorArchitecture.x86,   Platform = Platform.MacOSX,  Name = "libcuda.dylib"        },
+                        new ModuleResolverMapping { Architecture = ProcessorArchitecture.x64,   Platform = Platform.MacOSX,  Name = "libcuda.dylib"        }
                     }
                 }
             }

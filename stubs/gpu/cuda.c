@@ -1,4 +1,4 @@
-/* Stand-in for the GPU driver library (libnvcuda.so, module "nvcuda"), running on host memory:
+/* Stand-in for the GPU driver library (libcuda.so, module "nvcuda"), running on host memory:
    the one device is the host, a device address is a malloc pointer and every copy is memcpy.
    Status values are those of cudaError_enum in cuda_driver_types.cs. */
 #include <stdint.h>
@@ -56,6 +56,15 @@ int cuDeviceGet(int *device, int ordinal)
 int cuDeviceGetName(char *name, int len, int dev)
 {
     snprintf(name, len, "Host memory stand-in device");
+    return CUDA_SUCCESS;
+}
+
+/* The bus id as domain:bus:device.function; the one device sits at domain 0, bus 0, device 0. */
+int cuDeviceGetPCIBusId(char *pciBusId, int len, int dev)
+{
+    if (dev != 0)
+        return CUDA_ERROR_INVALID_DEVICE;
+    snprintf(pciBusId, len, "%04x:%02x:%02x.%x", 0, 0, 0, 0);
     return CUDA_SUCCESS;
 }
 
