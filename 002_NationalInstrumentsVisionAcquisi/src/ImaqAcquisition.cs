@@ -245,12 +245,11 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
                     // again.
                     _acquireCompletedEventHandlers.Remove(value);
 
-                    // When the list empties, the internal handler is unregistered. The continuous
-                    // flag is also cleared, so the next continuous callback returns 0.
+                    // When the list empties, the internal handler is unregistered. A running
+                    // continuous acquisition goes on, and a later subscriber hears its completions.
                     if (_acquireCompletedEventHandlers.Count == 0)
                     {
                         _callbackManager.RemoveEventHandler(AcquireCompletedEventKey, _acquireCompletedEventHandler);
-                        _continuousAcquisitionDriverCallbackInstalled = false;
                     }
                 }
             }
@@ -315,8 +314,8 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
             }
 
             // Returns 1 while _continuousAcquisitionDriverCallbackInstalled is set and 0 once it
-            // has been cleared. Only two paths clear it: removing the last AcquireCompleted
-            // subscriber, and Dispose. Abort leaves it untouched. The single-acquisition callback
+            // has been cleared. Only Dispose clears it; removing subscribers and Abort leave it
+            // untouched. The single-acquisition callback
             // always returns 0.
             return _continuousAcquisitionDriverCallbackInstalled ? 1u : 0u;
         }

@@ -171,8 +171,8 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
 					// enumerated after it changes.
 					foreach (string key in _signalNameLookupTable.Keys)
 					{
-						// Reference comparison, unlike Contains, which uses Equals.
-						if ((object)descriptor == (object)_signalNameLookupTable[key])
+						// Equals, as Contains and Remove use, so an equal descriptor finds its name.
+						if (descriptor.Equals(_signalNameLookupTable[key]))
 						{
 							_signalNameLookupTable.Remove(key);
 							break;

@@ -113,9 +113,8 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
         /// </returns>
         public override Int32 GetHashCode()
         {
-            // The hash comes from the base alone and leaves out State, so events that differ only
-            // in State share a hash but still compare unequal.
-            return base.GetHashCode();
+            // Hashes the four values that Equals compares, so equal descriptors share a hash.
+            return ((Type.GetHashCode() * 31 + TriggerNumber) * 31 + Status.GetHashCode()) * 31 + _state.GetHashCode();
         }
     }
 }

@@ -39,7 +39,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
 			Session.ValidateSessionHandle();
 
 			if (value == null)
-				NationalInstruments.Restricted.ExceptionBuilderBase.ArgumentNull("value");
+				throw NationalInstruments.Restricted.ExceptionBuilderBase.ArgumentNull("value");
 
 			ImaqAttributeManager.SetAttribute(Session.Handle, Key, value);
 		}

@@ -13,9 +13,10 @@
 #define INTERFACE_ID_BASE 0x4000
 #define SESSION_ID_BASE 0x5000
 
-enum { T_UINT32 = 1, T_DOUBLE = 2, T_STRING = 5, T_UINT64 = 7, T_BOOLEAN = 8 };   /* ImaqAttrType */
+enum { T_UINT32 = 1, T_DOUBLE = 2, T_STRING = 5, T_PG_WAVEFORM_VECTOR = 6, T_UINT64 = 7, T_BOOLEAN = 8 };   /* ImaqAttrType */
 enum { READ_ONLY, SETTABLE, IN_FIELD };
 #define PUBLIC_ATTRIBUTES 1u
+#define PRIVATE_ATTRIBUTES 2u
 
 typedef struct {
     uint32_t offset;
@@ -24,9 +25,10 @@ typedef struct {
     int access;
     double number;      /* default of a numeric attribute */
     const char *text;   /* default of a string attribute */
+    int isPrivate;      /* reported under PRIVATE_ATTRIBUTES rather than PUBLIC_ATTRIBUTES */
 } AttrInfo;
 
-/* Every attribute of ImaqStandardAttribute, named as there. */
+/* Every attribute of ImaqStandardAttribute, named as there, then the one private attribute. */
 static const AttrInfo attrs[] = {
     { 0x01, "InterfaceType", T_UINT32, READ_ONLY, 1 },
     { 0x03, "Color", T_BOOLEAN, READ_ONLY, 0 },
@@ -133,6 +135,7 @@ static const AttrInfo attrs[] = {
     { 0x1C4, "FixedFrameRateMode", T_BOOLEAN, SETTABLE, 0 },
     { 0x1C6, "PowerOverCameraLinkStatus", T_UINT32, READ_ONLY, 0 },
     { 0x1C9, "PulseUpdatesSupported", T_BOOLEAN, READ_ONLY, 1 },
+    { 0x8000, "PulseWaveform", T_PG_WAVEFORM_VECTOR, SETTABLE, 0, NULL, 1 },
 };
 #define ATTR_COUNT (sizeof attrs / sizeof attrs[0])
 
@@ -309,10 +312,16 @@ int32_t imgInterfaceReset(uintptr_t ifid)
 
 /* ---- The attribute table ---- */
 
+static int attrInMask(const AttrInfo *info, uint32_t accessMask)
+{
+    return (accessMask & (info->isPrivate ? PRIVATE_ATTRIBUTES : PUBLIC_ATTRIBUTES)) != 0;
+}
+
 int32_t niimaquGetAvailableAttributeKeyCount(uintptr_t sid, uint32_t accessMask, uint32_t *numKeys)
 {
     if (sessionFromId(sid) == NULL) return IMG_ERR_BOARD_CLOSED;
-    *numKeys = (accessMask & PUBLIC_ATTRIBUTES) ? ATTR_COUNT : 0;
+    *numKeys = 0;
+    for (size_t i = 0; i < ATTR_COUNT; i++) *numKeys += attrInMask(&attrs[i], accessMask);
     return IMG_SUCCESS;
 }
 
@@ -320,9 +329,8 @@ int32_t niimaquGetAvailableAttributeKeys(uintptr_t sid, uint32_t accessMask, uin
 {
     if (sessionFromId(sid) == NULL) return IMG_ERR_BOARD_CLOSED;
     *numKeys = 0;
-    if (!(accessMask & PUBLIC_ATTRIBUTES)) return IMG_SUCCESS;
-    for (size_t i = 0; i < ATTR_COUNT; i++) attrKeys[i] = IMG_ATTR(attrs[i].offset);
-    *numKeys = ATTR_COUNT;
+    for (size_t i = 0; i < ATTR_COUNT; i++)
+        if (attrInMask(&attrs[i], accessMask)) attrKeys[(*numKeys)++] = IMG_ATTR(attrs[i].offset);
     return IMG_SUCCESS;
 }
 
@@ -388,7 +396,8 @@ static uint32_t fieldValue(const Session *s, uint32_t offset)
     }
 }
 
-/* value points to storage of the attribute's type: uint32_t, uint64_t, double or a char buffer. */
+/* value points to storage of the attribute's type: uint32_t, uint64_t, double, a char buffer or
+ * 32 uint32_t of a waveform. */
 int32_t imgGetAttribute(uintptr_t sid, uint32_t attribute, void *value)
 {
     Session *s = sessionFromId(sid);
@@ -398,15 +407,17 @@ int32_t imgGetAttribute(uintptr_t sid, uint32_t attribute, void *value)
     AttrValue *v = &((Slot *)s)->values[info - attrs];
     if (info->access == IN_FIELD) *(uint32_t *)value = fieldValue(s, info->offset);
     else if (info->type == T_STRING) strcpy(value, v->s);
+    else if (info->type == T_PG_WAVEFORM_VECTOR) memcpy(value, v->waveform, sizeof v->waveform);
     else if (info->type == T_DOUBLE) *(double *)value = v->d;
     else if (info->type == T_UINT64) *(uint64_t *)value = v->u;
     else *(uint32_t *)value = (uint32_t)v->u;
     return IMG_SUCCESS;
 }
 
-/* Part 002 passes the value by value as an int, a ulong, a double or a string pointer. The first
- * three and the pointer arrive in the integer argument register after attribute, a double in the
- * first floating-point argument register, so value and dvalue between them receive either kind. */
+/* Part 002 passes the value by value as an int, a ulong, a double, or a string or waveform
+ * pointer. The first three and the pointers arrive in the integer argument register after
+ * attribute, a double in the first floating-point argument register, so value and dvalue between
+ * them receive either kind. */
 int32_t imgSetAttribute2(uintptr_t sid, uint32_t attribute, uint64_t value, double dvalue)
 {
     Session *s = sessionFromId(sid);
@@ -429,6 +440,11 @@ int32_t imgSetAttribute2(uintptr_t sid, uint32_t attribute, uint64_t value, doub
     }
     if (info->access == READ_ONLY) return IMG_ERR_ATTRIBUTE_NOT_SETTABLE;
     if (info->type == T_STRING) snprintf(v->s, sizeof v->s, "%s", (const char *)(uintptr_t)value);
+    else if (info->type == T_PG_WAVEFORM_VECTOR)
+    {
+        if (value == 0) return IMG_ERR_BAD_POINTER;
+        memcpy(v->waveform, (const void *)(uintptr_t)value, sizeof v->waveform);
+    }
     else if (info->type == T_DOUBLE) v->d = dvalue;
     else if (info->type == T_UINT64) v->u = value;
     else v->u = (uint32_t)value;

@@ -75,11 +75,12 @@
 #define SENSOR_HEIGHT 240
 
 /* The value of an attribute kept in the table: u for UInt32, Boolean and UInt64 attributes, d for
- * Double ones, s for String ones. */
+ * Double ones, s for String ones, waveform for the 32 elements of a PGWaveformVector one. */
 typedef union {
     uint64_t u;
     double d;
     char s[64];
+    uint32_t waveform[32];
 } AttrValue;
 
 enum { EXT_BUFFERS, EXT_LINES, EXT_COLOR, EXT_COUNT };

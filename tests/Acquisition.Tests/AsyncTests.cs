@@ -140,7 +140,7 @@ namespace Acquisition.Tests
         }
 
         [Fact]
-        public void ContinuousAcquireAsyncRaisesAfterEachBufferUntilAborted()
+        public void ContinuousAcquireAsyncRaisesAfterEachBufferToEachNewSubscriberUntilAborted()
         {
             WithSession(session =>
             {
@@ -152,6 +152,8 @@ namespace Acquisition.Tests
                     session.Acquisition.AcquireAsync();
                     WaitFor(3);
                     session.Acquisition.AcquireCompleted -= Completed;
+                    session.Acquisition.AcquireCompleted += (sender, e) => Completed(sender, e);
+                    WaitFor(_completions.Count + 3);
                     Assert.True(session.Acquisition.Abort() >= 2);
                 }
             });

@@ -25,6 +25,22 @@ namespace Acquisition.Tests
         }
 
         [Fact]
+        public void APrivateWaveformAttributeIsAddedAndRefusesNull()
+        {
+            using (ImaqSession session = new ImaqSession("img0"))
+            {
+                session.Attributes.AddPrivateAttribute(0x3FF68000);
+                var waveform = (ImaqUInt32ArrayAttribute)session.Attributes["PulseWaveform"];
+                uint[] values = new uint[32];
+                values[0] = 7;
+                values[31] = 9;
+                waveform.SetValue(values);
+                Assert.Throws<System.ArgumentNullException>(() => waveform.SetValue(null));
+                Assert.Equal(values, waveform.GetValue());
+            }
+        }
+
+        [Fact]
         public void AReadOnlyAttributeRefuses()
         {
             using (ImaqSession session = new ImaqSession("img0"))

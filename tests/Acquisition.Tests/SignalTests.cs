@@ -43,5 +43,22 @@ namespace Acquisition.Tests
                 Assert.Equal(1, raised);
             }
         }
+
+        [Fact]
+        public void AnEqualDescriptorRemovesTheSignalAndItsNameAndSharesItsHash()
+        {
+            using (ImaqSession session = new ImaqSession("img0"))
+            {
+                var rise = new ImaqSignalEventDescriptor(ImaqSignalType.Rtsi, 3, ImaqSignalState.Rising);
+                var again = new ImaqSignalEventDescriptor(ImaqSignalType.Rtsi, 3, ImaqSignalState.Rising);
+                Assert.Equal(rise.GetHashCode(), again.GetHashCode());
+                session.SignalEvents.AddSignal("rise", rise);
+                session.SignalEvents.RemoveSignal(again);
+                Assert.Equal(0, session.SignalEvents.Count);
+                Assert.Null(session.SignalEvents["rise"]);
+                session.SignalEvents.AddSignal("rise", again);
+                Assert.Same(again, session.SignalEvents["rise"]);
+            }
+        }
     }
 }
