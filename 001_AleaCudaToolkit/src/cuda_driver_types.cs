@@ -351,16 +351,21 @@ namespace Alea.CudaToolkit
         public unsafe fixed sbyte bytes[16];
     }
     /// <summary>
-    /// Returned for a fixed buffer of enum values that a struct keeps as separate fields; holds the
-    /// value of the first element.
+    /// Returned for a fixed buffer of enum values that a struct keeps as separate adjacent fields;
+    /// reads and writes each element in place.
     /// </summary>
-    public struct FixedBufferIndexer
+    public ref struct FixedBufferIndexer
     {
-        public int value;
+        private readonly Span<CUaddress_mode_enum> elements;
 
-        public FixedBufferIndexer(int value)
+        public FixedBufferIndexer(ref CUaddress_mode_enum first, int length)
         {
-            this.value = value;
+            elements = System.Runtime.InteropServices.MemoryMarshal.CreateSpan(ref first, length);
+        }
+
+        public ref CUaddress_mode_enum this[int index]
+        {
+            get { return ref elements[index]; }
         }
     }
 }

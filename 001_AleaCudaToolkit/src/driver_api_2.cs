@@ -248,9 +248,10 @@ namespace Alea.CudaToolkit {
         public unsafe fixed int reserved[12];
 
         /// addressMode can be accessed as fixed buffer of length 3.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef]
         public FixedBufferIndexer addressMode {
             get {
-                return new FixedBufferIndexer((int)addressMode_fixed_buffer_0);
+                return new FixedBufferIndexer(ref addressMode_fixed_buffer_0, 3);
             }
         }
 

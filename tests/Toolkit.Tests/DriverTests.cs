@@ -58,6 +58,18 @@ namespace Toolkit.Tests
             Assert.Equal("CUDA_ERROR_INVALID_DEVICE", name[0]);
         }
 
+        [Fact]
+        public void TextureAddressModesAreReadAndWrittenInPlace()
+        {
+            var desc = new CUDA_TEXTURE_DESC_st();
+            desc.addressMode[1] = CUaddress_mode_enum.CU_TR_ADDRESS_MODE_MIRROR;
+            desc.addressMode[2] = CUaddress_mode_enum.CU_TR_ADDRESS_MODE_BORDER;
+            var modes = (CUaddress_mode_enum*)&desc;
+            Assert.Equal(CUaddress_mode_enum.CU_TR_ADDRESS_MODE_WRAP, desc.addressMode[0]);
+            Assert.Equal(CUaddress_mode_enum.CU_TR_ADDRESS_MODE_MIRROR, modes[1]);
+            Assert.Equal(CUaddress_mode_enum.CU_TR_ADDRESS_MODE_BORDER, desc.addressMode[2]);
+        }
+
         private static void Ok(cudaError_enum error)
         {
             Assert.Equal(cudaError_enum.CUDA_SUCCESS, error);
