@@ -851,12 +851,12 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
             }
 
             // Handlers run while AcquireCompletedLockObject is held, so add and remove on other
-            // threads wait until every handler returns. The lock is re-entrant. A handler that
-            // subscribes or unsubscribes on the same thread would change the list during the
-            // foreach, and List throws InvalidOperationException.
+            // threads wait until every handler returns. The lock is re-entrant, and the handlers
+            // are run from a copy of the list, so a handler may subscribe or unsubscribe on the
+            // same thread; the change applies from the next completion.
             lock (AcquireCompletedLockObject)
             {
-                foreach (EventHandler<AsyncCompletedEventArgs> handler in _acquireCompletedEventHandlers)
+                foreach (EventHandler<AsyncCompletedEventArgs> handler in _acquireCompletedEventHandlers.ToArray())
                 {
                     handler(sender, e);
                 }
@@ -869,9 +869,9 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
             // and set to null while an event is being raised.
             lock (_session.CallbackLockObject)
             {
-                // A null session handle means the session is gone, and completions are silently
-                // dropped.
-                if (_session.Handle == null)
+                // A null session handle means the session is gone, and a null manager that this
+                // object is disposed; either way completions are silently dropped.
+                if (_session.Handle == null || _callbackManager == null)
                 {
                     return;
                 }

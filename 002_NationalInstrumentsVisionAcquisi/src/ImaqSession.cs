@@ -198,7 +198,7 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
             {
                 // With waitForPendingCallbacks false, cleanup runs without CallbackLockObject, so
                 // it can overlap a RaiseEvent on another thread. A raise that then meets a null
-                // _callbackManager is reported as SessionDisposed by the catch in RaiseEvent.
+                // _callbackManager drops its completion, as after Close.
                 CleanUp(true);
             }
         }
@@ -550,14 +550,14 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
         private void OnSnapImageCompleted(object sender, ImaqImageAcquiredEventArgs e)
         {
             // Called by the callback manager and returns without dispatching once the session is
-            // closed. Handlers run under the per-event lock, so a handler must not subscribe to or
-            // unsubscribe from this same event. The lock is re-entrant on this thread, and
-            // changing the list during foreach throws InvalidOperationException.
+            // closed. Handlers run under the per-event lock from a copy of the list, so a handler
+            // may subscribe to or unsubscribe from this same event on this thread, where the lock
+            // is re-entrant; the change applies from the next completion.
             if (_sessionHandle == null) return;
 
             lock(SnapImageCompletedLockObject)
             {
-                foreach( EventHandler<ImaqImageAcquiredEventArgs> eventHandler in _snapImageCompletedEventHandlers )
+                foreach( EventHandler<ImaqImageAcquiredEventArgs> eventHandler in _snapImageCompletedEventHandlers.ToArray() )
                 {
                     eventHandler(sender, e);
                 }
@@ -649,13 +649,13 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
 
         private void OnSnapPixelArrayCompleted(object sender, ImaqPixelArrayAcquiredEventArgs e)
         {
-            // Same rules as the image dispatch: skipped after close, and handlers must not change
-            // this event's subscriptions while running.
+            // Same rules as the image dispatch: skipped after close, and handlers may change this
+            // event's subscriptions for the next completion.
             if (_sessionHandle == null) return;
 
             lock(SnapPixelArrayCompletedLockObject)
             {
-                foreach( EventHandler<ImaqPixelArrayAcquiredEventArgs> eventHandler in _snapPixelArrayCompletedEventHandlers )
+                foreach( EventHandler<ImaqPixelArrayAcquiredEventArgs> eventHandler in _snapPixelArrayCompletedEventHandlers.ToArray() )
                 {
                     eventHandler(sender, e);
                 }
@@ -795,13 +795,13 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
 
         private void OnGrabImageCompleted(object sender, ImaqImageAcquiredEventArgs e)
         {
-            // Skipped after close; handlers must not change this event's subscriptions while
-            // running.
+            // Skipped after close; handlers may change this event's subscriptions for the next
+            // completion.
             if (_sessionHandle == null) return; 
 
             lock(GrabImageCompletedLockObject)
             {
-                foreach( EventHandler<ImaqImageAcquiredEventArgs> eventHandler in _grabImageCompletedEventHandlers )
+                foreach( EventHandler<ImaqImageAcquiredEventArgs> eventHandler in _grabImageCompletedEventHandlers.ToArray() )
                 {
                     eventHandler(sender, e);
                 }
@@ -883,13 +883,13 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
 
         private void OnGrabPixelArrayCompleted(object sender, ImaqPixelArrayAcquiredEventArgs e)
         {
-            // Skipped after close; handlers must not change this event's subscriptions while
-            // running.
+            // Skipped after close; handlers may change this event's subscriptions for the next
+            // completion.
             if (_sessionHandle == null) return; 
 
             lock(GrabPixelArrayCompletedLockObject)
             {
-                foreach( EventHandler<ImaqPixelArrayAcquiredEventArgs> eventHandler in _grabPixelArrayCompletedEventHandlers )
+                foreach( EventHandler<ImaqPixelArrayAcquiredEventArgs> eventHandler in _grabPixelArrayCompletedEventHandlers.ToArray() )
                 {
                     eventHandler(sender, e);
                 }
@@ -1039,13 +1039,13 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
 
         private void OnSequenceSetupCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            // Skipped after close; handlers must not change this event's subscriptions while
-            // running.
+            // Skipped after close; handlers may change this event's subscriptions for the next
+            // completion.
             if (_sessionHandle == null) return;
 
             lock(SequenceSetupCompletedLockObject)
             {
-                foreach( EventHandler<System.ComponentModel.AsyncCompletedEventArgs> eventHandler in _sequenceSetupCompletedEventHandlers )
+                foreach( EventHandler<System.ComponentModel.AsyncCompletedEventArgs> eventHandler in _sequenceSetupCompletedEventHandlers.ToArray() )
                 {
                     eventHandler(sender, e);
                 }
@@ -1152,13 +1152,13 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
 
         private void OnSignalEventAcquired(object sender, ImaqSignalEventArgs e)
         {
-            // Skipped after close; handlers must not change this event's subscriptions while
-            // running.
+            // Skipped after close; handlers may change this event's subscriptions for the next
+            // completion.
             if (_sessionHandle == null) return; 
 
             lock(SignalEventAcquiredLockObject)
             {
-                foreach( EventHandler<ImaqSignalEventArgs> eventHandler in _signalEventAcquiredEventHandlers )
+                foreach( EventHandler<ImaqSignalEventArgs> eventHandler in _signalEventAcquiredEventHandlers.ToArray() )
                 {
                     eventHandler(sender, e);
                 }
@@ -1297,26 +1297,29 @@ namespace NationalInstruments.Vision.Acquisition.Imaq
                     // After Close or Dispose, completions are dropped silently here instead of
                     // throwing. With no subscriber registered for the key, nothing is raised
                     // either.
-                    if (_sessionHandle == null) return;
-                    if (_callbackManager.GetHandlerCount(eventKey) == 0) return;
+                    // The manager is read once, so a Close that does not wait for pending
+                    // callbacks and nulls it meanwhile drops the completion as well.
+                    Restricted.CallbackManager callbackManager = _callbackManager;
+                    if (_sessionHandle == null || callbackManager == null) return;
+                    if (callbackManager.GetHandlerCount(eventKey) == 0) return;
 
                     // The setting is read on every raise. Changing SynchronizeCallbacks therefore
                     // affects the next completion, including work items already queued on the
                     // thread pool.
-                    if (_callbackManager.SynchronizeCallbacks)
+                    if (callbackManager.SynchronizeCallbacks)
                     {
-                        _callbackManager.RaiseGenericEventAsync<TEventArgs>(eventKey, this, eventArgs);
+                        callbackManager.RaiseGenericEventAsync<TEventArgs>(eventKey, this, eventArgs);
                     }
                     else
                     {
-                        _callbackManager.RaiseGenericEvent<TEventArgs>(eventKey, this, eventArgs);
+                        callbackManager.RaiseGenericEvent<TEventArgs>(eventKey, this, eventArgs);
                     }
                 }
             }
             catch (NullReferenceException)
             {
-                // A NullReferenceException here comes from a session torn down by a cleanup that
-                // did not take CallbackLockObject, and is reported as a disposed session.
+                // A NullReferenceException here, from a handler run inline, is reported as a
+                // disposed session.
                 throw Internal.ExceptionBuilder.SessionDisposed();
             }
         }

@@ -77,7 +77,9 @@ namespace Acquisition.Tests
         {
             WithSession(session =>
             {
-                session.SnapImageCompleted += Completed;
+                EventHandler<ImaqImageAcquiredEventArgs> once = null;
+                once = (sender, e) => { session.SnapImageCompleted -= once; Completed(sender, e); };
+                session.SnapImageCompleted += once;
                 session.SnapPixelArrayCompleted += Completed;
                 session.GrabImageCompleted += Completed;
                 session.GrabPixelArrayCompleted += Completed;
@@ -140,7 +142,7 @@ namespace Acquisition.Tests
         }
 
         [Fact]
-        public void ContinuousAcquireAsyncRaisesAfterEachBufferToEachNewSubscriberUntilAborted()
+        public void ContinuousAcquireAsyncRaisesAfterEachBufferToEachNewSubscriberUntilDisposed()
         {
             WithSession(session =>
             {
@@ -148,12 +150,24 @@ namespace Acquisition.Tests
                 {
                     buffers[1].Command = ImaqBufferCommand.Loop;
                     session.Acquisition.Configure(buffers);
-                    session.Acquisition.AcquireCompleted += Completed;
+                    EventHandler<AsyncCompletedEventArgs> first = null;
+                    first = (sender, e) =>
+                    {
+                        Completed(sender, e);
+                        if (_completions.Count == 3) session.Acquisition.AcquireCompleted -= first;
+                    };
+                    session.Acquisition.AcquireCompleted += first;
                     session.Acquisition.AcquireAsync();
                     WaitFor(3);
-                    session.Acquisition.AcquireCompleted -= Completed;
                     session.Acquisition.AcquireCompleted += (sender, e) => Completed(sender, e);
                     WaitFor(_completions.Count + 3);
+                    var escaped = new ConcurrentQueue<object>();
+                    UnhandledExceptionEventHandler unhandled = (sender, e) => escaped.Enqueue(e.ExceptionObject);
+                    AppDomain.CurrentDomain.UnhandledException += unhandled;
+                    session.Acquisition.Dispose();
+                    Thread.Sleep(200);
+                    AppDomain.CurrentDomain.UnhandledException -= unhandled;
+                    Assert.Empty(escaped);
                     Assert.True(session.Acquisition.Abort() >= 2);
                 }
             });
